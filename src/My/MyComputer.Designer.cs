@@ -1,0 +1,8 @@
+using Microsoft.VisualBasic.Devices;
+
+namespace zenrelio.LucidScribe.My
+{
+	internal class MyComputer : Computer
+	{
+	}
+}

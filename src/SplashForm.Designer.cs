@@ -1,0 +1,527 @@
+namespace zenrelio.LucidScribe
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.IO;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using System.Windows.Forms.DataVisualization.Charting;
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+
+    [DesignerGenerated]
+    public class SplashForm : Form
+    {
+        // Methods
+        [DllImport("kernel32", EntryPoint="FindFirstFileA", CharSet=CharSet.Ansi, ExactSpelling=true, SetLastError=true)]
+        public static extern int FindFirstFile(string lpFileName, ref WIN32_FIND_DATA lpFindFileData);
+        [DllImport("kernel32", EntryPoint="FindClose", CharSet=CharSet.Ansi, ExactSpelling=true, SetLastError=true)]
+        public static extern int FindClose(int hFindFile);
+        // Fields
+        private IContainer components;
+        internal Timer tmrLoad;
+        private string m_strPath = (Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\zenrelio\Lucid Scribe\");
+        private MainForm m_formMain;
+        private int m_intTicks;
+        internal Chart graph;
+        private PerformanceCounter m_objCPUCounter;
+        internal Timer tmrCPU;
+
+        public SplashForm()
+        {
+            this.InitializeComponent();
+            this.Load += new EventHandler(this.SplashForm3_Load);
+            this.tmrCPU.Enabled = false;
+            this.m_objCPUCounter = new PerformanceCounter();
+            this.m_objCPUCounter.CategoryName = "Processor";
+            this.m_objCPUCounter.CounterName = "% Processor Time";
+            this.m_objCPUCounter.InstanceName = "_Total";
+            this.AddWhite();
+            this.AddChannel("CPU");
+            this.AddChannel("MEM");
+            this.AddChannel("CPU1");
+            this.AddChannel("CPU2");
+            this.AddChannel("CPU3");
+            this.WriteLucidScribe();
+            this.graph.ChartAreas[0].RecalculateAxesScale();
+            this.tmrCPU.Enabled = true;
+        }
+
+        private void AddChannel(string Channel)
+        {
+            this.graph.Series.Add(Channel).ChartType = SeriesChartType.Spline;
+            for (int num = 2; num <= 100; num++)
+            {
+                double[] points = { 0.0 };
+                this.graph.Series[Channel].Points.Add(points);
+            }
+        }
+
+        private void AddWhite()
+        {
+            Series series = this.graph.Series.Add("White");
+            series.ChartType = SeriesChartType.Spline;
+            series.Color = Color.Transparent;
+            double[] points = { 900.0 };
+            this.graph.Series["White"].Points.Add(points);
+        }
+
+        private void SplashForm3_Load(object sender, EventArgs e)
+        {
+            System.Drawing.Drawing2D.GraphicsPath path;
+            path = new System.Drawing.Drawing2D.GraphicsPath();
+            PointF point = new PointF();
+            int num = 20;
+            for (int num2 = 0; num2 < 640; num2 += 20)
+            {
+                PointF tf2 = new PointF((float) num2, 0f);
+                PointF tf3 = new PointF((float) (num2 + (num / 2)), 11f);
+                PointF tf4 = new PointF((float) (num2 + num), 0f);
+                path.AddCurve(new PointF[] { tf2, tf3, tf4 }, 0.95f);
+                point = tf4;
+                path.AddLine(point, new PointF((float) (num2 + 20), 0f));
+            }
+            for (int num3 = 10; num3 < 450; num3 += 20)
+            {
+                PointF tf5 = new PointF(640f, (float) num3);
+                PointF tf6 = new PointF(630f, (float) (num3 + (num / 2)));
+                PointF tf7 = new PointF(640f, (float) (num3 + num));
+                path.AddCurve(new PointF[] { tf5, tf6, tf7 }, 0.95f);
+                point = tf7;
+            }
+            for (int num4 = 640; num4 >= 0; num4 -= 20)
+            {
+                PointF tf8 = new PointF((float) num4, 460f);
+                PointF tf9 = new PointF((float) (num4 - (num / 2)), 450f);
+                PointF tf10 = new PointF((float) (num4 - num), 460f);
+                path.AddCurve(new PointF[] { tf8, tf9, tf10 }, 0.95f);
+                point = tf10;
+            }
+            for (int num5 = 450; num5 > 10; num5 -= 20)
+            {
+                PointF tf11 = new PointF(0f, (float) num5);
+                PointF tf12 = new PointF(10f, (float) (num5 - (num / 2)));
+                PointF tf13 = new PointF(0f, (float) (num5 - num));
+                path.AddCurve(new PointF[] { tf11, tf12, tf13 }, 0.95f);
+                point = tf13;
+            }
+            this.Region = new Region(path);
+            this.Left = (Screen.PrimaryScreen.Bounds.Width / 2) - (this.Width / 2);
+            this.Top = (Screen.PrimaryScreen.Bounds.Height / 2) - (this.Height / 2);
+        }
+
+        private void CheckFolders()
+        {
+            string path = null;
+
+            try
+            {
+                path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\zenrelio";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\zenrelio\Lucid Scribe";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Days";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Plugins";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Plugouts";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Playlists";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Playlists\\Temp";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+
+                path = this.m_strPath + "Databases";
+                if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+            }
+            catch (Exception exception1)
+            {
+                Exception exception = exception1;
+                MessageBox.Show(exception.Message, "LucidScribe.Splash.LoadFolders()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Application.Exit();
+            }
+        }
+
+        private void tmrLoad_Tick(object sender, EventArgs e)
+        {
+            this.tmrLoad.Enabled = false;
+
+            try
+            {
+                Application.DoEvents();
+                this.CheckFolders();
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(0x80);
+                Application.DoEvents();
+
+                this.m_formMain = new MainForm();             
+            }
+            catch (Exception exception1)
+            {
+                Exception exception = exception1;
+
+                if (exception.Message.Contains("80040154"))
+                {
+                    if (MessageBox.Show(
+                        "Lucid Scribe requires Windows Media Player, which can be downloaded for free from Microsoft. Would you like to download it now?",
+                        "Lightened Dream",
+                        MessageBoxButtons.YesNo,
+                        MessageBoxIcon.Asterisk,
+                        MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    {
+                        try
+                        {
+                            Process.Start("http://windows.microsoft.com/en-us/windows/download-windows-media-player");
+                        }
+                        catch (Exception exception2)
+                        {
+                            Exception downloadException = exception2;
+
+                            MessageBox.Show(downloadException.Message, "Lucid Scribe.MediaPlayer.Download()", MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(exception.Message, "LucidScribe.Splash.LoadGraph()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+
+                Application.Exit();
+            }
+        }
+
+        public void TransferCommandLine(string CommandLine)
+        {
+            this.m_formMain.TransferCommandLine(CommandLine);
+        }
+
+        public void TransferFocus()
+        {
+            this.m_formMain.TransferFocus();
+        }
+
+        private void tmrCPU_Tick(object sender, EventArgs e)
+        {
+            this.tmrCPU.Enabled = false;
+            this.UpdateChannel("CPU", 0);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", 0);
+            this.UpdateChannel("CPU2", 0);
+            this.UpdateChannel("CPU3", 0);
+            Application.DoEvents();
+            this.m_intTicks++;
+            if ((((this.m_intTicks > 0x20) && (this.m_formMain != null)) && this.m_formMain.Loaded))
+            {
+                if (this.Opacity != 0.6)
+                {
+                    this.Opacity = 0.6;
+                    this.m_formMain.Show();
+                    this.m_formMain.LoadImport();
+                    this.m_intTicks -= 20;
+                }
+                else
+                {
+                    this.Hide();
+                    this.tmrCPU.Enabled = false;
+                    return;
+                }
+            }
+            this.tmrCPU.Enabled = true;
+        }
+
+        private void UpdateChannel(string Channel, int Value)
+        {
+            double[] points = { (double) Value };
+            this.graph.Series[Channel].Points.Add(points);
+            this.graph.Series[Channel].Points.Remove(this.graph.Series[Channel].Points[0]);
+        }
+
+        private void WriteLucidScribe()
+        {
+            this.UpdateChannels(600);
+            this.UpdateChannels(600);
+            this.UpdateChannels(600);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(100);
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannelsExact(300);
+            this.UpdateBottomChannels(0);
+            this.UpdateTopChannelsExact(300);
+            this.UpdateBottomChannels(0);
+            this.UpdateTopChannelsExact(300);
+            this.UpdateBottomChannels(0);
+            this.UpdateTopChannelsExact(390);
+            this.UpdateBottomChannels(300);
+            this.UpdateTopChannelsExact(390);
+            this.UpdateBottomChannels(300);
+            this.UpdateTopChannelsExact(390);
+            this.UpdateBottomChannels(300);
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateChannels(300);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateTopChannels(300);
+            this.UpdateBottomChannels(100);
+            this.UpdateChannels(600);
+            this.UpdateChannels(600);
+            this.UpdateChannels(600);
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+            this.SpaceOutChannels();
+        }
+
+        private void UpdateChannels(int Value)
+        {
+            this.UpdateChannel("CPU", Value);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", Value - ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
+            this.UpdateChannel("CPU2", Value + ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
+            this.UpdateChannel("CPU3", Value + ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
+        }
+
+        private void UpdateChannelsExact(int Value)
+        {
+            this.UpdateChannel("CPU", Value);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", Value);
+            this.UpdateChannel("CPU2", Value);
+            this.UpdateChannel("CPU3", Value);
+        }
+
+        private void UpdateTopChannels(int Value)
+        {
+            this.UpdateChannel("CPU", Value);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", Value - 20);
+        }
+
+        private void UpdateTopChannelsExact(int Value)
+        {
+            this.UpdateChannel("CPU", Value);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", Value);
+        }
+
+        private void UpdateBottomChannels(int Value)
+        {
+            this.UpdateChannel("CPU2", Value);
+            if (Value == 0)
+            {
+                this.UpdateChannel("CPU3", 0);
+            }
+            else
+            {
+                this.UpdateChannel("CPU3", Value + 20);
+            }
+        }
+
+        private void SpaceOutChannels()
+        {
+            this.UpdateChannel("CPU", 0);
+            this.UpdateChannel("MEM", 0);
+            this.UpdateChannel("CPU1", 0);
+            this.UpdateChannel("CPU2", 0);
+            this.UpdateChannel("CPU3", 0);
+        }
+
+        [DebuggerNonUserCode]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && (this.components != null))
+                {
+                    this.components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        [DebuggerStepThrough]
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            var area = new ChartArea();
+            var label = new CustomLabel();
+            var label2 = new CustomLabel();
+            var title = new Title();
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(SplashForm));
+            this.tmrLoad = new Timer(this.components);
+            this.graph = new Chart();
+            this.tmrCPU = new Timer(this.components);
+            ((ISupportInitialize) this.graph).BeginInit();
+            this.SuspendLayout();
+            this.tmrLoad.Enabled = true;
+            this.tmrLoad.Interval = 10;
+            this.tmrLoad.Tick += new EventHandler(this.tmrLoad_Tick);
+            area.Area3DStyle.Inclination = 10;
+            area.Area3DStyle.LightStyle = LightStyle.Realistic;
+            area.Area3DStyle.PointDepth = 200;
+            area.Area3DStyle.PointGapDepth = 0;
+            area.Area3DStyle.Rotation = 10;
+            area.Area3DStyle.WallWidth = 0;
+            area.AxisX.Enabled = AxisEnabled.False;
+            area.AxisX.Interval = 3.0;
+            area.AxisX.IsLabelAutoFit = false;
+            area.AxisX.LabelStyle.Enabled = false;
+            area.AxisX.LabelStyle.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            area.AxisX.LabelStyle.Interval = 15.0;
+            area.AxisX.LineColor = Color.LightSteelBlue;
+            area.AxisX.MajorGrid.Enabled = false;
+            area.AxisX.MajorGrid.Interval = 6.0;
+            area.AxisX.MajorGrid.LineColor = Color.LightSteelBlue;
+            area.AxisX.MajorTickMark.Enabled = false;
+            area.AxisX.MajorTickMark.Interval = 15.0;
+            area.AxisX.MajorTickMark.LineColor = Color.SteelBlue;
+            area.AxisX.MinorGrid.LineColor = Color.LightSteelBlue;
+            area.AxisX.MinorTickMark.LineColor = Color.LightSteelBlue;
+            area.AxisX.ScaleBreakStyle.LineColor = Color.LightSteelBlue;
+            label.Text = "x";
+            label2.Text = "x";
+            area.AxisX2.CustomLabels.Add(label);
+            area.AxisX2.CustomLabels.Add(label2);
+            area.AxisX2.Enabled = AxisEnabled.False;
+            area.AxisX2.MajorGrid.LineColor = Color.LightSteelBlue;
+            area.AxisY.Enabled = AxisEnabled.False;
+            area.AxisY.IsLabelAutoFit = false;
+            area.AxisY.LabelStyle.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            area.AxisY.LineColor = Color.LightSteelBlue;
+            area.AxisY.MajorGrid.LineColor = Color.LightSteelBlue;
+            area.AxisY.MajorTickMark.LineColor = Color.SteelBlue;
+            area.AxisY.MinorGrid.LineColor = Color.LightSteelBlue;
+            area.AxisY.MinorTickMark.LineColor = Color.LightSteelBlue;
+            area.AxisY.ScaleBreakStyle.LineColor = Color.LightSteelBlue;
+            area.AxisY2.Enabled = AxisEnabled.False;
+            area.BackColor = Color.White;
+            area.BackImageTransparentColor = Color.White;
+            area.BackSecondaryColor = Color.White;
+            area.BorderColor = Color.White;
+            area.InnerPlotPosition.Auto = false;
+            area.InnerPlotPosition.Height = 100f;
+            area.InnerPlotPosition.Width = 100f;
+            area.Name = "ChartArea1";
+            area.Position.Auto = false;
+            area.Position.Height = 100f;
+            area.Position.Width = 100f;
+            area.ShadowColor = Color.FromArgb(0, 0, 0, 0);
+            this.graph.ChartAreas.Add(area);
+            this.graph.Location = new Point(0, 0);
+            this.graph.Name = "graph";
+            this.graph.Size = new Size(640, 380);
+            this.graph.TabIndex = 6;
+            title.Name = "Title1";
+            this.graph.Titles.Add(title);
+            this.tmrCPU.Enabled = true;
+            this.tmrCPU.Tick += new EventHandler(this.tmrCPU_Tick);
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.White;
+            this.ClientSize = new Size(640, 480);
+            this.Controls.Add(this.graph);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Icon = ((Icon) (resources.GetObject("$this.Icon")));
+            this.Name = "SplashForm";
+            this.Opacity = 0.8;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Lucid Scribe";
+            ((ISupportInitialize) this.graph).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        // Nested Types
+        public struct FILETIME
+        {
+            public int dwLowDateTime;
+            public int dwHighDateTime;
+        }
+
+        public struct WIN32_FIND_DATA
+        {
+            public int dwFileAttributes;
+            public SplashForm.FILETIME ftCreationTime;
+            public SplashForm.FILETIME ftLastAccessTime;
+            public SplashForm.FILETIME ftLastWriteTime;
+            public uint nFileSizeHigh;
+            public uint nFileSizeLow;
+            public uint dwReserved0;
+            public uint dwReserved1;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst=260)]
+            [VBFixedString(260)]
+            public string cFileName;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst=14)]
+            [VBFixedString(14)]
+            public string cAlternate;
+        }
+    }
+}
