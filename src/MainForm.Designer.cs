@@ -810,5 +810,108 @@ namespace zenrelio.LucidScribe
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        // Required by the Windows Form Designer
+        private System.ComponentModel.IContainer components;
+
+        // Form overrides dispose to clean up the component list.
+        [System.Diagnostics.DebuggerNonUserCode()]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        internal System.Windows.Forms.NotifyIcon icoSysTray;
+        internal System.Windows.Forms.ContextMenuStrip mnuTray;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOpen;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayAnimateIcon;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock1;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock2;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock10;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock20;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock50;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock100;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock200;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock500;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayOverclock1000;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem5;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrayExit;
+        internal System.Windows.Forms.ImageList lstImgWindows;
+        internal System.Windows.Forms.ImageList lstImgTrv;
+        internal System.Windows.Forms.TreeView trvProjects;
+        internal System.Windows.Forms.ContextMenuStrip mnuTrv;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvNewPlaylist;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvSetAsDefaultPlaylist;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvDelete;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvReplay;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvImport;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvImportHypnogram;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExportTo;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExportToGIF;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExportToFile;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExportToVideo;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExportToLSDBase;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripMenuItem3;
+        internal System.Windows.Forms.ToolStripMenuItem mnuTrvExplorer;
+        internal System.Windows.Forms.MenuStrip mnuMain;
+        internal System.Windows.Forms.ToolStripMenuItem FileToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileImport;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileImportLucidScribe;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileImportEDF;
+        internal System.Windows.Forms.ToolStripMenuItem mnuImportLucidTrainerData;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileImportSingularityExperience;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileOpen;
+        internal System.Windows.Forms.ToolStripMenuItem XToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuFileExport;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripMenuItem4;
+        internal System.Windows.Forms.ToolStripMenuItem minimizeToTaskbarToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
+        internal System.Windows.Forms.ToolStripMenuItem ExitToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuPlugins;
+        internal System.Windows.Forms.ToolStripMenuItem mnuPlugouts;
+        internal System.Windows.Forms.ToolStripMenuItem mnuPlaylists;
+        internal System.Windows.Forms.ToolStripMenuItem mnuDatabases;
+        internal System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuToolsOptions;
+        internal System.Windows.Forms.ToolStripMenuItem mnuToolTether;
+        internal System.Windows.Forms.ToolStripMenuItem mnuToolConnect;
+        internal System.Windows.Forms.ToolStripMenuItem mnuToolStream;
+        internal System.Windows.Forms.ToolStripMenuItem HelpToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem mnuHelpAbout;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripMenuItem2;
+        internal System.Windows.Forms.ToolStripMenuItem mnuHelpRegister;
+        internal System.Windows.Forms.ToolStripMenuItem mnuHelpSupport;
+        internal System.Windows.Forms.ToolStripMenuItem TestAnthemToolStripMenuItem;
+        internal System.Windows.Forms.Timer tmrLoad;
+        internal System.Windows.Forms.Timer tmrSystray;
+        internal System.Windows.Forms.ToolStrip toolStrip;
+        internal System.Windows.Forms.ToolStripButton toolCurrent;
+        internal System.Windows.Forms.ToolStripButton toolLogs;
+        internal System.Windows.Forms.ToolStripButton toolPlugins;
+        internal System.Windows.Forms.ToolStripButton toolPlugouts;
+        internal System.Windows.Forms.ToolStripButton toolPlaylists;
+        internal System.Windows.Forms.ToolStripButton toolDatabases;
+        internal zenrelio.Controls.Panel3D pnlPlugins;
+        internal zenrelio.Controls.Panel3D Panel3D5;
+        internal zenrelio.Controls.Panel3D Panel3D6;
+        internal System.Windows.Forms.Label Label4;
+        internal System.Windows.Forms.SplitContainer SplitContainer1;
+        internal System.Windows.Forms.Panel pnlContainer;
+        internal System.Windows.Forms.Timer tmrUpdate;
+        internal System.Windows.Forms.DataVisualization.Charting.Chart graph;
+        internal System.Windows.Forms.ToolStripMenuItem mnuImportInspecData;
     }
 }

@@ -1,0 +1,17 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace zenrelio.LucidScribe
+{
+    public partial class MainForm
+    {
+        private void objPlaylist_PlaylistChanged(string PlaylistName)
+        {
+        }
+
+        private void OpenPlaylistFile(string strFile)
+        {
+        }
+    }
+}

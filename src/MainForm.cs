@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace zenrelio.LucidScribe
+{
+    /// <summary>
+    /// The main window: the explorer tree on the left, and the hour view or the playlist control
+    /// in pnlContainer on the right. Its handlers are split by area over the MainForm.*.cs files.
+    /// </summary>
+    public partial class MainForm
+    {
+        /// <summary>
+        /// Set once the start-up tick has finished; the splash form waits for it.
+        /// </summary>
+        public bool Loaded;
+
+        private string m_strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\zenrelio\\Lucid Scribe\\";
+        internal HourViewControl objHourView;
+        internal PlaylistControl objPlaylist;
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        private void tmrLoad_Tick(object sender, EventArgs e)
+        {
+            tmrLoad.Enabled = false;
+
+            try
+            {
+                objHourView = new HourViewControl();
+                objHourView.Dock = DockStyle.Fill;
+                objHourView.Visible = false;
+                objHourView.DoubleClicked += objHourView_DoubleClicked;
+                objHourView.MinuteSelected += objHourView_MinuteSelected;
+                pnlContainer.Controls.Add(objHourView);
+
+                objPlaylist = new PlaylistControl();
+                objPlaylist.Dock = DockStyle.Fill;
+                objPlaylist.Visible = false;
+                objPlaylist.AnthemPlayed += objPlaylist_AnthemPlayed;
+                objPlaylist.PlaylistChanged += objPlaylist_PlaylistChanged;
+                pnlContainer.Controls.Add(objPlaylist);
+
+                toolLogs_Click(toolLogs, EventArgs.Empty);
+                objPlaylist.PreLoadPlaylist();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "LucidScribe.Main.Load()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+
+            Loaded = true;
+        }
+
+        /// <summary>
+        /// Opens the file named on this start's command line, if any.
+        /// </summary>
+        public void LoadImport()
+        {
+            string[] arrArgs = Environment.GetCommandLineArgs();
+            if (arrArgs.Length > 1)
+            {
+                TransferCommandLine(string.Join(" ", arrArgs, 1, arrArgs.Length - 1));
+            }
+        }
+
+        /// <summary>
+        /// Opens a file handed over on a command line: a playlist, an EDF file or an hour file.
+        /// </summary>
+        public void TransferCommandLine(string CommandLine)
+        {
+            try
+            {
+                string strFile = CommandLine.Trim().Trim('"');
+                if (!File.Exists(strFile))
+                {
+                    return;
+                }
+
+                switch (Path.GetExtension(strFile).ToLower())
+                {
+                    case ".ld3":
+                        OpenPlaylistFile(strFile);
+                        break;
+                    case ".edf":
+                        ImportEdf(strFile);
+                        break;
+                    case ".lsd":
+                        ShowHour(strFile);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "LucidScribe.Main.TransferCommandLine()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        public void TransferFocus()
+        {
+            Show();
+            WindowState = FormWindowState.Normal;
+            Activate();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace zenrelio.LucidScribe
+{
+	public class PostProgressForm : Form
+	{
+	}
+}

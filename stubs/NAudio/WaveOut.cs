@@ -1,0 +1,24 @@
+// Stand-in for NAudio's NAudio.Wave.WaveOut (winmm.dll): a sound card that takes the whole stream.
+// Play reads the stream to its end, as a device would while playing it, then closes it.
+namespace NAudio.Wave
+{
+	public class WaveOut
+	{
+		private WaveStream m_objStream;
+
+		public void Init(WaveStream waveProvider)
+		{
+			m_objStream = waveProvider;
+		}
+
+		public void Play()
+		{
+			byte[] arrBuffer = new byte[16384];
+			while (m_objStream.Read(arrBuffer, 0, arrBuffer.Length) > 0)
+			{
+			}
+
+			m_objStream.Dispose();
+		}
+	}
+}
