@@ -13,5 +13,9 @@ namespace zenrelio.LucidScribe
         private void OpenPlaylistFile(string strFile)
         {
         }
+
+        private void ShowPlaylist(string strFile)
+        {
+        }
     }
 }

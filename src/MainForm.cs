@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -97,6 +98,47 @@ namespace zenrelio.LucidScribe
             {
                 MessageBox.Show(ex.Message, "LucidScribe.Main.TransferCommandLine()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+        }
+
+        /// <summary>
+        /// The hour file of this hour: Days\yyyy\MM\dd\HH.lsd.
+        /// </summary>
+        internal string CurrentHourFile()
+        {
+            DateTime dtNow = DateTime.Now;
+            return Path.Combine(m_strPath, "Days", dtNow.ToString("yyyy"), dtNow.ToString("MM"), dtNow.ToString("dd"), dtNow.ToString("HH") + ".lsd");
+        }
+
+        /// <summary>
+        /// The hour files (named by their two-digit hour) of an hour file or of a folder and its
+        /// subfolders, in path order.
+        /// </summary>
+        internal static List<string> GetHourFiles(string strPath)
+        {
+            var lstFiles = new List<string>();
+            if (File.Exists(strPath))
+            {
+                lstFiles.Add(strPath);
+            }
+            else if (Directory.Exists(strPath))
+            {
+                foreach (string strFile in Directory.GetFiles(strPath, "*.lsd", SearchOption.AllDirectories))
+                {
+                    if (IsHourFile(strFile))
+                    {
+                        lstFiles.Add(strFile);
+                    }
+                }
+            }
+
+            lstFiles.Sort(StringComparer.Ordinal);
+            return lstFiles;
+        }
+
+        internal static bool IsHourFile(string strFile)
+        {
+            string strName = Path.GetFileNameWithoutExtension(strFile);
+            return Path.GetExtension(strFile).ToLower() == ".lsd" && strName.Length == 2 && char.IsDigit(strName[0]) && char.IsDigit(strName[1]);
         }
 
         public void TransferFocus()
