@@ -18,8 +18,16 @@ namespace zenrelio.LucidScribe.Tests
 	{
 		internal static string Root => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "zenrelio", "Lucid Scribe");
 
+		/// <summary>
+		/// The start's own steps after the splash: its folders under R, then the main window.
+		/// </summary>
 		internal static MainForm MainForm()
 		{
+			using (var objSplash = new SplashForm())
+			{
+				typeof(SplashForm).GetMethod("CheckFolders", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objSplash, null);
+			}
+
 			var objMainForm = new MainForm();
 			objMainForm.Show();
 			Pump(() => objMainForm.Loaded);
