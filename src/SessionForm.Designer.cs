@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 namespace zenrelio.LucidScribe
@@ -18,8 +21,24 @@ namespace zenrelio.LucidScribe
 		internal System.Windows.Forms.Timer tmrTick;
 
 		public System.Windows.Forms.Button btnCancel;
+		internal string m_strHost;
+		internal int m_intPort;
+		private TcpClient m_objClient;
+		private Decoder m_objDecoder = Encoding.UTF8.GetDecoder();
+		private string m_strReceived = "";
+		private int m_intCount;
 		private void SessionForm_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				m_objClient = new TcpClient(m_strHost, m_intPort);
+				tmrTick.Enabled = true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "LucidScribe.Session.Load()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				this.Close();
+			}
 		}
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
@@ -35,9 +54,46 @@ namespace zenrelio.LucidScribe
 		private string m_strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\zenrelio\\Lucid Scribe\\";
 		private void ReplayForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			tmrTick.Enabled = false;
+			if (m_objClient != null)
+			{
+				m_objClient.Close();
+			}
 		}
 		private void tmrTick_Tick(object sender, EventArgs e)
 		{
+			try
+			{
+				if (m_objClient.Available == 0)
+				{
+					return;
+				}
+
+				byte[] arrBytes = new byte[m_objClient.Available];
+				int intRead = m_objClient.GetStream().Read(arrBytes, 0, arrBytes.Length);
+				char[] arrChars = new char[m_objDecoder.GetCharCount(arrBytes, 0, intRead)];
+				m_objDecoder.GetChars(arrBytes, 0, intRead, arrChars, 0);
+				m_strReceived += new string(arrChars);
+
+				// Each whole line is an hour: HH<TAB>xml.
+				int intEnd;
+				while ((intEnd = m_strReceived.IndexOf('\n')) >= 0)
+				{
+					string strLine = m_strReceived.Substring(0, intEnd);
+					m_strReceived = m_strReceived.Substring(intEnd + 1);
+					int intTab = strLine.IndexOf('\t');
+					string strFolder = Path.Combine(m_strPath, "Databases", "Tether", m_strHost, DateTime.Now.ToString("yyyy-MM-dd"));
+					Directory.CreateDirectory(strFolder);
+					File.WriteAllText(Path.Combine(strFolder, strLine.Substring(0, intTab) + ".lsd"), strLine.Substring(intTab + 1));
+					m_intCount++;
+					lblDetails.Text = m_intCount.ToString();
+				}
+			}
+			catch (Exception ex)
+			{
+				tmrTick.Enabled = false;
+				MessageBox.Show(ex.Message, "LucidScribe.Session.Tick()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 		[DebuggerNonUserCode()]
 		protected override void Dispose(bool disposing)
@@ -149,6 +205,7 @@ namespace zenrelio.LucidScribe
       btnCancel.Text = "&Stop";
       btnCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
       btnCancel.UseVisualStyleBackColor = true;
+      btnCancel.Click += btnCancel_Click;
       // 
       // SessionForm
       // 

@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.VisualBasic.CompilerServices;
 namespace zenrelio.LucidScribe
 {
@@ -18,8 +25,23 @@ namespace zenrelio.LucidScribe
 		internal System.Windows.Forms.Timer tmrTick;
 
 		public System.Windows.Forms.Button btnCancel;
+		internal MainForm m_objMainForm;
+		private TcpListener m_objListener;
+		internal List<TcpClient> m_lstClients = new List<TcpClient>();
+		private int m_intCount;
 		private void StreamForm_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				m_objListener = new TcpListener(IPAddress.Parse(ConfigurationManager.AppSettings["TetherAddress"]), Convert.ToInt32(ConfigurationManager.AppSettings["TetherPort"]));
+				m_objListener.Start();
+				tmrTick.Enabled = true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "LucidScribe.Stream.Load()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				this.Close();
+			}
 		}
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
@@ -35,9 +57,58 @@ namespace zenrelio.LucidScribe
 		private string m_strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\zenrelio\\Lucid Scribe\\";
 		private void ReplayForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			tmrTick.Enabled = false;
+			if (m_objListener != null)
+			{
+				m_objListener.Stop();
+			}
+			foreach (TcpClient objClient in m_lstClients)
+			{
+				objClient.Close();
+			}
+			m_lstClients.Clear();
 		}
 		private void tmrTick_Tick(object sender, EventArgs e)
 		{
+			try
+			{
+				while (m_objListener.Pending())
+				{
+					m_lstClients.Add(m_objListener.AcceptTcpClient());
+				}
+
+				string strFile = m_objMainForm.CurrentHourFile();
+				if (m_lstClients.Count == 0 || !File.Exists(strFile))
+				{
+					return;
+				}
+
+				// One line a send: the newlines left in the XML's text go as character references.
+				XmlDocument objXmlDocument = new XmlDocument();
+				objXmlDocument.Load(strFile);
+				string strLine = Path.GetFileNameWithoutExtension(strFile) + "\t" + objXmlDocument.OuterXml.Replace("\r", "&#xD;").Replace("\n", "&#xA;") + "\n";
+				byte[] arrBytes = Encoding.UTF8.GetBytes(strLine);
+				foreach (TcpClient objClient in m_lstClients.ToArray())
+				{
+					try
+					{
+						objClient.GetStream().Write(arrBytes, 0, arrBytes.Length);
+						m_intCount++;
+					}
+					catch (IOException)
+					{
+						// The peer went away.
+						objClient.Close();
+						m_lstClients.Remove(objClient);
+					}
+				}
+				lblDetails.Text = m_intCount.ToString();
+			}
+			catch (Exception ex)
+			{
+				tmrTick.Enabled = false;
+				MessageBox.Show(ex.Message, "LucidScribe.Stream.Tick()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 		[DebuggerNonUserCode()]
 		protected override void Dispose(bool disposing)
@@ -149,6 +220,7 @@ namespace zenrelio.LucidScribe
       btnCancel.Text = "&Stop";
       btnCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
       btnCancel.UseVisualStyleBackColor = true;
+      btnCancel.Click += btnCancel_Click;
       // 
       // StreamForm
       // 
