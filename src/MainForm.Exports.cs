@@ -17,5 +17,12 @@ namespace zenrelio.LucidScribe
         private void mnuTrvReplay_Click(object sender, EventArgs e)
         {
         }
+
+        /// <summary>
+        /// Replays the hour files of a file or folder, starting at the given minute of the first.
+        /// </summary>
+        private void StartReplay(string strPath, int intMinute)
+        {
+        }
     }
 }
