@@ -118,7 +118,10 @@ namespace zenrelio.LucidScribe
             var lstFiles = new List<string>();
             if (File.Exists(strPath))
             {
-                lstFiles.Add(strPath);
+                if (IsHourFile(strPath))
+                {
+                    lstFiles.Add(strPath);
+                }
             }
             else if (Directory.Exists(strPath))
             {

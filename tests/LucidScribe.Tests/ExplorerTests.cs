@@ -25,6 +25,11 @@ namespace zenrelio.LucidScribe.Tests
 			File.WriteAllText(strFile, strText);
 		}
 
+		private static string Playlist(string strTitle)
+		{
+			return "<LucidScribe><Title>" + strTitle + "</Title><Description></Description></LucidScribe>";
+		}
+
 		private static TreeNode Node(TreeNodeCollection objNodes, string strText)
 		{
 			return objNodes.Cast<TreeNode>().First(objNode => objNode.Text == strText);
@@ -67,7 +72,7 @@ namespace zenrelio.LucidScribe.Tests
 			string strDay = Path.Combine(Start.Root, "Days", "2031", "01", "02");
 			WriteHour(strDay, "03", "");
 			Directory.CreateDirectory(Path.Combine(Start.Root, "Databases", "Explorer Sleep"));
-			WriteFile(Path.Combine(Start.Root, "Playlists", "Explorer Cues.ld3"), "<LucidScribe />");
+			WriteFile(Path.Combine(Start.Root, "Playlists", "Explorer Cues.ld3"), Playlist("Explorer Cues"));
 			WriteFile(Path.Combine(Start.Root, "Plugins", "ExplorerEEG.lsd"), "<LucidScribe />");
 			WriteFile(Path.Combine(Start.Root, "Plugouts", "Explorer.dll"), "");
 			var objMainForm = Start.MainForm();
@@ -101,24 +106,24 @@ namespace zenrelio.LucidScribe.Tests
 		public void ContextMenuShowsOnlyWhatAppliesToTheNode()
 		{
 			WriteHour(Path.Combine(Start.Root, "Days", "2032", "05", "06"), "07", "");
-			WriteFile(Path.Combine(Start.Root, "Playlists", "Menu Cues.ld3"), "<LucidScribe />");
+			WriteFile(Path.Combine(Start.Root, "Playlists", "Menu Cues.ld3"), Playlist("Menu Cues"));
 			var objMainForm = Start.MainForm();
 
 			TreeNode objYear = Node(objMainForm.trvProjects.Nodes, "2032");
 			Assert.True(Opening(objMainForm, objYear));
-			Assert.True(objMainForm.mnuTrvReplay.Visible && objMainForm.mnuTrvExportTo.Visible && objMainForm.mnuTrvDelete.Visible);
-			Assert.False(objMainForm.mnuTrvImport.Visible || objMainForm.mnuTrvNewPlaylist.Visible);
+			Assert.True(objMainForm.mnuTrvReplay.Available && objMainForm.mnuTrvExportTo.Available && objMainForm.mnuTrvDelete.Available);
+			Assert.False(objMainForm.mnuTrvImport.Available || objMainForm.mnuTrvNewPlaylist.Available);
 
 			objYear.Expand();
 			Node(objYear.Nodes, "05").Expand();
 			TreeNode objDay = Node(Node(objYear.Nodes, "05").Nodes, "06");
 			Assert.True(Opening(objMainForm, objDay));
-			Assert.True(objMainForm.mnuTrvImport.Visible);
+			Assert.True(objMainForm.mnuTrvImport.Available);
 
 			objMainForm.toolPlaylists.PerformClick();
 			Assert.True(Opening(objMainForm, Node(objMainForm.trvProjects.Nodes, "Menu Cues.ld3")));
-			Assert.True(objMainForm.mnuTrvNewPlaylist.Visible && objMainForm.mnuTrvSetAsDefaultPlaylist.Visible && objMainForm.mnuTrvExplorer.Visible);
-			Assert.False(objMainForm.mnuTrvReplay.Visible || objMainForm.mnuTrvExportTo.Visible || objMainForm.mnuTrvImport.Visible);
+			Assert.True(objMainForm.mnuTrvNewPlaylist.Available && objMainForm.mnuTrvSetAsDefaultPlaylist.Available && objMainForm.mnuTrvExplorer.Available);
+			Assert.False(objMainForm.mnuTrvReplay.Available || objMainForm.mnuTrvExportTo.Available || objMainForm.mnuTrvImport.Available);
 
 			objMainForm.trvProjects.Nodes.Clear();
 			Assert.False(Opening(objMainForm, null));
@@ -129,7 +134,7 @@ namespace zenrelio.LucidScribe.Tests
 		public void NewPlaylistTakesAFreeNameAndSetAsDefaultWritesTrackZero()
 		{
 			string strFirst = Path.Combine(Start.Root, "Playlists", "New Playlist.ld3");
-			WriteFile(strFirst, "<LucidScribe><Title>New Playlist</Title></LucidScribe>");
+			WriteFile(strFirst, Playlist("New Playlist"));
 			var objMainForm = Start.MainForm();
 			objMainForm.toolPlaylists.PerformClick();
 			objMainForm.trvProjects.SelectedNode = Node(objMainForm.trvProjects.Nodes, "New Playlist.ld3");

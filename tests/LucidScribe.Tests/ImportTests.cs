@@ -18,7 +18,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void EdfFromMenuWritesMinuteMeansAcrossTheHour()
 		{
-			MainForm objMainForm = Program();
+			MainForm objMainForm = Start.MainForm();
 			// EEG at 4 Hz alternates 5 either side of 10, 20, ... a minute; EMG at 2 Hz is 7.
 			string strName = "edf" + Guid.NewGuid().ToString("N");
 			string strEdf = WriteEdf(strName, "02.01.24", "10.58.30", 240, new[] { "EEG", "EMG" }, new[] { 4, 2 },
@@ -37,7 +37,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void EdfEyeMovementsCountLongMovementsAndTossNoisyMinutes()
 		{
-			MainForm objMainForm = Program();
+			MainForm objMainForm = Start.MainForm();
 			// Per minute of EOG (20 Hz): the starts of 10-sample and 3-sample movements of 200.
 			int[][] arrLong = { new[] { 100, 300 }, new[] { 100, 300 }, new[] { 100 }, new[] { 100, 300, 500 } };
 			int[][] arrShort = { new int[0], new[] { 700, 800, 900 }, new int[0], new int[0] };
@@ -71,7 +71,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void DatabaseFolderIsCopiedUnderAFreeName()
 		{
-			MainForm objMainForm = Program();
+			MainForm objMainForm = Start.MainForm();
 			string strName = "db" + Guid.NewGuid().ToString("N");
 			string strFrom = Path.Combine(Start.Root, "..", strName);
 			Directory.CreateDirectory(Path.Combine(strFrom, "Subject", "Night"));
@@ -91,7 +91,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void TextExportBecomesMinuteMeansAndSkipsMalformedLines()
 		{
-			MainForm objMainForm = Program();
+			MainForm objMainForm = Start.MainForm();
 			string strName = "inspec" + Guid.NewGuid().ToString("N");
 			string strFile = Path.Combine(Start.Root, "..", strName + ".txt");
 			File.WriteAllLines(strFile, new[] { "Time,Value", "2024-01-04 09:59:10,1", "2024-01-04 09:59:50,3", "2024-01-04 10:00:05,5.5", "2024-01-04 10:00:20,x", "2024-01-04 10:01,9" });
@@ -106,7 +106,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void HypnogramMergesIntoTheDaysHoursAndCreatesMissingOnes()
 		{
-			MainForm objMainForm = Program();
+			MainForm objMainForm = Start.MainForm();
 			string strFolder = Path.Combine(Start.Root, "Databases", "hyp" + Guid.NewGuid().ToString("N"), "Subject", "Night");
 			Directory.CreateDirectory(strFolder);
 			File.WriteAllText(Path.Combine(strFolder, "22.lsd"), "<LucidScribe><Plugins><Plugin Name=\"EEG\"><M N=\"00\" V=\"1\" /></Plugin></Plugins><Comments></Comments></LucidScribe>");
@@ -124,16 +124,6 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.Equal("00=1", Values(Path.Combine(strFolder, "22.lsd"), "EEG"));
 			Assert.Equal("00=3", Values(Path.Combine(strFolder, "23.lsd"), "Hypnogram"));
 			objMainForm.Close();
-		}
-
-		private static MainForm Program()
-		{
-			foreach (string strFolder in new[] { "Days", "Playlists", "Databases" })
-			{
-				Directory.CreateDirectory(Path.Combine(Start.Root, strFolder));
-			}
-
-			return Start.MainForm();
 		}
 
 		/// <summary>

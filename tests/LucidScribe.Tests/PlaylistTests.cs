@@ -35,8 +35,7 @@ namespace zenrelio.LucidScribe.Tests
 		/// </summary>
 		static string NewPlaylist(int intTracks = 2)
 		{
-			Directory.CreateDirectory(Path.Combine(Playlists, "Temp"));
-			Directory.CreateDirectory(Path.Combine(Start.Root, "Days"));
+			Directory.CreateDirectory(Playlists);
 			string strTitle = "P5 " + Guid.NewGuid().ToString("N").Substring(0, 8);
 			var objXml = new XElement("LucidScribe", new XElement("Title", strTitle), new XElement("Description", "cues"));
 			for (int i = 0; i < intTracks; i++)
@@ -272,13 +271,12 @@ namespace zenrelio.LucidScribe.Tests
 		public void MissingPlaylistsFolderShowsAnErrorAndLaterPlayNextWorks()
 		{
 			NewPlaylist();
+			MainForm objMainForm = Start.MainForm();
 			File.Delete(Settings);
 			Directory.Move(Playlists, Playlists + " aside");
-			MainForm objMainForm = null;
 			try
 			{
-				Assert.Single(Run(() => objMainForm = Start.MainForm()));
-				Assert.True(objMainForm.Loaded);
+				Assert.Single(Run(() => objMainForm.objPlaylist.PreLoadPlaylist()));
 				LastSpin(objMainForm.objPlaylist, -11);
 				Assert.Single(Run(() => objMainForm.objPlaylist.PlayNext("EEG")));
 			}

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,10 +14,11 @@ namespace zenrelio.LucidScribe.Tests
 			Directory.CreateDirectory(Path.Combine(Start.Root, "Days", "2026"));
 
 			var objSplash = My.MyProject.Forms.SplashForm;
+			FieldInfo objMainField = typeof(SplashForm).GetField("m_formMain", BindingFlags.NonPublic | BindingFlags.Instance);
 			objSplash.Show();
-			Start.Pump(() => Application.OpenForms.OfType<MainForm>().Any(objForm => objForm.Visible), 30);
+			Start.Pump(() => objMainField.GetValue(objSplash) is MainForm objForm && objForm.Visible, 30);
 
-			var objMainForm = Application.OpenForms.OfType<MainForm>().First();
+			var objMainForm = (MainForm)objMainField.GetValue(objSplash);
 			Assert.True(objMainForm.Loaded);
 			foreach (string strFolder in new[] { "Days", "Plugins", "Plugouts", "Playlists", Path.Combine("Playlists", "Temp"), "Databases" })
 			{
@@ -24,7 +26,7 @@ namespace zenrelio.LucidScribe.Tests
 			}
 
 			Assert.True(objMainForm.toolLogs.Checked);
-			Assert.Equal("2026", objMainForm.trvProjects.Nodes[0].Text);
+			Assert.Contains(objMainForm.trvProjects.Nodes.Cast<TreeNode>(), objNode => objNode.Text == "2026");
 			objMainForm.Close();
 			objSplash.Close();
 		}

@@ -12,16 +12,6 @@ namespace zenrelio.LucidScribe.Tests
 {
 	public class TetherTests
 	{
-		private static MainForm StartMainForm()
-		{
-			// The folders the splash form makes.
-			foreach (string strFolder in new[] { "Days", "Plugins", "Plugouts", Path.Combine("Playlists", "Temp"), "Databases" })
-			{
-				Directory.CreateDirectory(Path.Combine(Start.Root, strFolder));
-			}
-			return Start.MainForm();
-		}
-
 		private static string WriteCurrentHour(MainForm objMainForm)
 		{
 			string strFile = objMainForm.CurrentHourFile();
@@ -60,7 +50,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void SessionReceivesWhatStreamSends()
 		{
-			var objMainForm = StartMainForm();
+			var objMainForm = Start.MainForm();
 			string strFile = WriteCurrentHour(objMainForm);
 			string strPort = System.Configuration.ConfigurationManager.AppSettings["TetherPort"];
 
@@ -93,7 +83,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void SessionShowsErrorWhenNobodyListens()
 		{
-			var objMainForm = StartMainForm();
+			var objMainForm = Start.MainForm();
 			var objListener = new TcpListener(IPAddress.Loopback, 0);
 			objListener.Start();
 			int intPort = ((IPEndPoint)objListener.LocalEndpoint).Port;
@@ -108,7 +98,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void StreamDropsPeerThatGoesAway()
 		{
-			var objMainForm = StartMainForm();
+			var objMainForm = Start.MainForm();
 			WriteCurrentHour(objMainForm);
 			int intPort = int.Parse(System.Configuration.ConfigurationManager.AppSettings["TetherPort"]);
 			var lstMessages = Answer("", () =>

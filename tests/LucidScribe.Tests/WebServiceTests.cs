@@ -24,18 +24,6 @@ namespace zenrelio.LucidScribe.Tests
 			objManager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { objSystem });
 		}
 
-		/// <summary>
-		/// The main window, after the folders the splash screen makes before it loads.
-		/// </summary>
-		private static MainForm NewMainForm()
-		{
-			foreach (string strFolder in new[] { "Days", "Plugins", "Plugouts", Path.Combine("Playlists", "Temp"), "Databases" })
-			{
-				Directory.CreateDirectory(Path.Combine(Start.Root, strFolder));
-			}
-			return Start.MainForm();
-		}
-
 		private static string NewFolder()
 		{
 			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "EntrainmentServer-" + Guid.NewGuid().ToString("N"));
@@ -122,7 +110,7 @@ namespace zenrelio.LucidScribe.Tests
 			objServer.Start();
 			try
 			{
-				MainForm objMainForm = NewMainForm();
+				MainForm objMainForm = Start.MainForm();
 				string[] arrShown = Click(objMainForm.mnuHelpSupport, objForm => Support(objForm, "me@example.org", "The chart is blank"));
 				Assert.Equal(new[] { "Support", "Message 1 received" }, arrShown);
 				Assert.Equal("me@example.org\nThe chart is blank", File.ReadAllText(Path.Combine(strFolder, "Messages", "1.txt")));
@@ -142,7 +130,7 @@ namespace zenrelio.LucidScribe.Tests
 			objServer.Start();
 			try
 			{
-				MainForm objMainForm = NewMainForm();
+				MainForm objMainForm = Start.MainForm();
 				string[] arrShown = Click(objMainForm.mnuHelpRegister, objForm => Register(objForm, "Ann", "ann@example.org"));
 				Assert.Equal(new[] { "Register", "Registered ann@example.org as #1" }, arrShown);
 				Assert.Equal("Ann\tann@example.org\n", File.ReadAllText(Path.Combine(strFolder, "Registrations.txt")));
@@ -162,7 +150,7 @@ namespace zenrelio.LucidScribe.Tests
 			objServer.Start();
 			try
 			{
-				MainForm objMainForm = NewMainForm();
+				MainForm objMainForm = Start.MainForm();
 				string strEntry = SelectEntry(objMainForm);
 				string[] arrShown = Click(objMainForm.mnuTrvExportToLSDBase, objForm => Post(objForm, "dreamer", "secret", "First night"));
 				Assert.Equal("LSDBase/1: \"First night\" by dreamer, 2 hours", arrShown[1]);
@@ -185,7 +173,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void AboutShowsTheProductNameAndVersion()
 		{
-			MainForm objMainForm = NewMainForm();
+			MainForm objMainForm = Start.MainForm();
 			string strProduct = null;
 			string strVersion = null;
 			Start.Answer(objForm =>
@@ -208,7 +196,7 @@ namespace zenrelio.LucidScribe.Tests
 			objServer.Start();
 			try
 			{
-				MainForm objMainForm = NewMainForm();
+				MainForm objMainForm = Start.MainForm();
 				SelectEntry(objMainForm);
 				// The form's check answers; then the form is cancelled.
 				Action<Form> Refused(Action<Form> fill)
@@ -235,7 +223,7 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void TheServiceNotRunningShowsTheError()
 		{
-			MainForm objMainForm = NewMainForm();
+			MainForm objMainForm = Start.MainForm();
 			SelectEntry(objMainForm);
 			string[][] arrShown =
 			{
