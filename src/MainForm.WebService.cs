@@ -88,9 +88,8 @@ namespace zenrelio.LucidScribe
                         {
                             var objHourDocument = new XmlDocument();
                             objHourDocument.Load(strFile);
-                            var objFile = new FileInfo(strFile);
                             XmlElement objHour = objXmlDocument.CreateElement("Hour");
-                            objHour.SetAttribute("Folder", objFile.Directory.Parent.Parent.Name + "/" + objFile.Directory.Parent.Name + "/" + objFile.Directory.Name);
+                            objHour.SetAttribute("Folder", HourDate(strFile));
                             objHour.SetAttribute("Hour", Path.GetFileNameWithoutExtension(strFile));
                             objHour.AppendChild(objXmlDocument.ImportNode(objHourDocument.DocumentElement, true));
                             objXmlDocument.DocumentElement.AppendChild(objHour);
