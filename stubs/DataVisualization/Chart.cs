@@ -16,7 +16,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 		public Chart()
 		{
-			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
+			Series.Owner = this;
+			Annotations.Owner = this;
 		}
 
 		public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();

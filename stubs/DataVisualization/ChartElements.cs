@@ -33,6 +33,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	/// </summary>
 	public class ChartNamedElementCollection<T> : Collection<T> where T : ChartElement
 	{
+		// The chart to redraw when elements are added or cleared, as the real chart redraws itself.
+		internal Control Owner;
+
+		protected override void ClearItems()
+		{
+			base.ClearItems();
+			Owner?.Invalidate();
+		}
+
+		protected override void InsertItem(int index, T item)
+		{
+			base.InsertItem(index, item);
+			Owner?.Invalidate();
+		}
+
 		public T this[string name]
 		{
 			get
