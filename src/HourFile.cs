@@ -11,6 +11,11 @@ namespace zenrelio.LucidScribe
     internal static class HourFile
     {
         /// <summary>
+        /// An hour file with no data; Comments has an explicit closing tag, where Add Note splices.
+        /// </summary>
+        internal const string Empty = "<LucidScribe><Plugins></Plugins><Comments></Comments></LucidScribe>";
+
+        /// <summary>
         /// Merges one plugin's per-minute values, and its comments of each minute, into an hour file,
         /// creating the file and its folders where missing. A minute's new value replaces its old one.
         /// </summary>
@@ -24,7 +29,7 @@ namespace zenrelio.LucidScribe
             }
             else
             {
-                objXmlDocument.LoadXml("<LucidScribe><Plugins></Plugins><Comments></Comments></LucidScribe>");
+                objXmlDocument.LoadXml(Empty);
             }
 
             if (dicValues.Count > 0)

@@ -200,7 +200,7 @@ namespace zenrelio.LucidScribe
             if (!File.Exists(strFile))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(strFile));
-                File.WriteAllText(strFile, "<LucidScribe><Plugins></Plugins><Comments></Comments></LucidScribe>");
+                File.WriteAllText(strFile, HourFile.Empty);
             }
         }
     }
