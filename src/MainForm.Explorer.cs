@@ -46,20 +46,28 @@ namespace zenrelio.LucidScribe
         {
             try
             {
-                foreach (ToolStripButton objSection in toolStrip.Items)
-                {
-                    objSection.Checked = objSection == objButton;
-                }
-
+                ClearSection(objButton);
                 m_strSectionPattern = strPattern;
                 m_intSectionImage = intFileImage;
-                trvProjects.Nodes.Clear();
                 AddNodes(trvProjects.Nodes, Path.Combine(m_strPath, strFolder));
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "LucidScribe.Explorer.Load()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+        }
+
+        /// <summary>
+        /// Checks the section's toolbar button alone and empties the tree for it.
+        /// </summary>
+        private void ClearSection(ToolStripButton objButton)
+        {
+            foreach (ToolStripButton objSection in toolStrip.Items)
+            {
+                objSection.Checked = objSection == objButton;
+            }
+
+            trvProjects.Nodes.Clear();
         }
 
         /// <summary>

@@ -21,12 +21,7 @@ namespace zenrelio.LucidScribe
             {
                 string strFile = CurrentHourFile();
                 CreateHourFile(strFile);
-                foreach (ToolStripButton objSection in toolStrip.Items)
-                {
-                    objSection.Checked = objSection == toolCurrent;
-                }
-
-                trvProjects.Nodes.Clear();
+                ClearSection(toolCurrent);
                 TreeNode objNode = trvProjects.Nodes.Add(Path.GetFileName(strFile));
                 objNode.Tag = strFile;
                 objNode.ImageIndex = 5;
