@@ -50,6 +50,7 @@ namespace zenrelio.LucidScribe
             HourFile = strFile;
             Hour = selectedHour;
             m_strPlugins = Plugins;
+            m_strFirstPlugin = null;
             var strHour = Hour;
             // Pads the hour to two digits, so "7" becomes "07". A non-numeric hour throws here.
             if(Convert.ToInt32(strHour) < 10)
@@ -94,8 +95,7 @@ namespace zenrelio.LucidScribe
 
                 if(loadPlugin)
                 {
-                    // This is set once per control and never reset. Later loads with a different
-                    // plugin filter keep the first name.
+                    // The first plugin loaded from this hour file; each load starts it anew.
                     if(string.IsNullOrEmpty(m_strFirstPlugin))
                     {
                         m_strFirstPlugin = xPlugin.Attributes["Name"].InnerText;
@@ -456,8 +456,8 @@ namespace zenrelio.LucidScribe
                 var timeLine = strFullHour.Split(':');
 
                 // The note text is escaped so that &, <, > and quotes cannot break the XML. The
-                // note is filed under the first plugin ever loaded, and it shows as a callout only
-                // when that plugin's series is loaded.
+                // note is filed under the first plugin loaded from the shown hour, so it shows as
+                // a callout on that plugin's series.
                 var strXMLComment = "<Comment Plugin='" + m_strFirstPlugin + "' Type='Comment' Minute='" + timeLine[1] + "' Second='" + timeLine[2] + "' >" + System.Security.SecurityElement.Escape(noteForm.txtNote.Text) + "</Comment>";
                 strXMLComment = strXMLComment + "</Comments>";
                 var xDocument = new XmlDocument();

@@ -128,6 +128,7 @@ namespace zenrelio.LucidScribe
                 using (var objFullScreenForm = new FullScreenForm())
                 {
                     objFullScreenForm.objHourView.LoadHour(objHourView.HourFile, objHourView.Hour);
+                    objFullScreenForm.objHourView.MinuteSelected += objHourView_MinuteSelected;
                     objFullScreenForm.ShowDialog();
                 }
             }

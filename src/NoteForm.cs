@@ -21,13 +21,13 @@ namespace zenrelio.LucidScribe
 			this.InitializeComponent();
 			for (int intValue = 0; intValue <= 59; intValue++)
 			{
-				string strValue = intValue.ToString("00");
+				// Minutes and seconds unpadded: Add Note pads a value below 10 itself.
 				if (intValue <= 23)
 				{
-					this.cmbHour.Items.Add(strValue);
+					this.cmbHour.Items.Add(intValue.ToString("00"));
 				}
-				this.cmbMinute.Items.Add(strValue);
-				this.cmbSecond.Items.Add(strValue);
+				this.cmbMinute.Items.Add(intValue.ToString());
+				this.cmbSecond.Items.Add(intValue.ToString());
 			}
 		}
 

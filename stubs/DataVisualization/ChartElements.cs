@@ -79,6 +79,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 	public class AnnotationCollection : ChartNamedElementCollection<Annotation>
 	{
+		protected override void InsertItem(int index, Annotation item)
+		{
+			item.Chart = Owner;
+			base.InsertItem(index, item);
+		}
 	}
 
 	public class SeriesCollection : ChartNamedElementCollection<Series>
@@ -247,8 +252,24 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 	public abstract class Annotation : ChartElement
 	{
-		public Color BackColor { get; set; }
-		public Color ForeColor { get; set; }
+		private Color m_clrBackColor;
+		private Color m_clrForeColor;
+
+		// The chart to redraw when the colors change (a hover highlight), as the real chart redraws itself.
+		internal Control Chart;
+
+		public Color BackColor
+		{
+			get { return m_clrBackColor; }
+			set { m_clrBackColor = value; Chart?.Invalidate(); }
+		}
+
+		public Color ForeColor
+		{
+			get { return m_clrForeColor; }
+			set { m_clrForeColor = value; Chart?.Invalidate(); }
+		}
+
 		public Font Font { get; set; }
 		public Color LineColor { get; set; }
 		public Color ShadowColor { get; set; }

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
 using Xunit;
 
@@ -52,16 +54,24 @@ namespace zenrelio.LucidScribe.Tests
 			return objXmlDocument.SelectNodes(strPath).Cast<XmlElement>().ToArray();
 		}
 
-		// Add Note at the given minute and second; returns the fixed hour NoteForm showed.
-		private static string AddNote(MainForm objMainForm, string strMinute, string strSecond, string strNote)
+		// The pointer moved or pressed at the chart's only callout, once the chart is drawn.
+		private static void MouseAtCallout(Chart graph, string strEvent, MouseButtons enmButton)
+		{
+			graph.Refresh();
+			Rectangle rctCallout = ((Dictionary<Annotation, Rectangle>)typeof(Chart).GetField("m_dicCallouts", Hidden).GetValue(graph)).Values.Single();
+			typeof(Control).GetMethod(strEvent, Hidden).Invoke(graph, new object[] { new MouseEventArgs(enmButton, 1, rctCallout.X + 2, rctCallout.Y + 2, 0) });
+		}
+
+		// Add Note at the given minute and second, picked from NoteForm's lists; returns the fixed hour NoteForm showed.
+		private static string AddNote(MainForm objMainForm, int intMinute, int intSecond, string strNote)
 		{
 			string strHour = null;
 			Start.Answer(objForm =>
 			{
 				var objNoteForm = (NoteForm)objForm;
 				strHour = objNoteForm.cmbHour.Enabled ? null : objNoteForm.cmbHour.Text;
-				objNoteForm.cmbMinute.Text = strMinute;
-				objNoteForm.cmbSecond.Text = strSecond;
+				objNoteForm.cmbMinute.SelectedIndex = intMinute;
+				objNoteForm.cmbSecond.SelectedIndex = intSecond;
 				objNoteForm.txtNote.Text = strNote;
 				objNoteForm.btnOK.PerformClick();
 			}, () => objMainForm.objHourView.mnuAddNote.PerformClick());
@@ -109,6 +119,12 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.Equal("HourEEG", objMainForm.objHourView.graph.Series.Single().Name);
 			Assert.Equal(12, objMainForm.objHourView.graph.Series[0].Points.Count);
 			Assert.Equal(new[] { "06:05:30 - flying" }, Callouts(objMainForm));
+
+			// Hovering the callout highlights it on the screen: the chart redraws with its white text.
+			bool blnHighlighted = false;
+			objMainForm.objHourView.graph.Invalidated += (sender, e) => blnHighlighted = objMainForm.objHourView.graph.Annotations[0].ForeColor == Color.White;
+			MouseAtCallout(objMainForm.objHourView.graph, "OnMouseMove", MouseButtons.None);
+			Assert.True(blnHighlighted);
 			objMainForm.Close();
 		}
 
@@ -133,11 +149,13 @@ namespace zenrelio.LucidScribe.Tests
 		public void AddNoteWritesTheNoteAndTheChartShowsIt()
 		{
 			string strFile = WriteHour("NoteEEG", Dream, "Days", "2033", "04", "06", "21.lsd");
-			var objMainForm = ShowHour(strFile);
-			Assert.Equal("21", AddNote(objMainForm, "10", "45", "lights & <sounds>"));
+			// After an hour of another plugin, the note goes to the shown hour's first plugin.
+			var objMainForm = ShowHour(WriteHour("OtherEEG", Dream, "Days", "2033", "04", "06", "20.lsd"));
+			objMainForm.TransferCommandLine(strFile);
+			Assert.Equal("21", AddNote(objMainForm, 5, 7, "lights & <sounds>"));
 			XmlElement xNote = Select(strFile, "//Comment")[1];
-			Assert.Equal(new[] { "NoteEEG", "Comment", "10", "45", "lights & <sounds>" }, new[] { xNote.GetAttribute("Plugin"), xNote.GetAttribute("Type"), xNote.GetAttribute("Minute"), xNote.GetAttribute("Second"), xNote.InnerText });
-			Assert.Equal(new[] { "21:05:30 - flying", "21:10:45 - lights & <sounds>" }, Callouts(objMainForm));
+			Assert.Equal(new[] { "NoteEEG", "Comment", "05", "07", "lights & <sounds>" }, new[] { xNote.GetAttribute("Plugin"), xNote.GetAttribute("Type"), xNote.GetAttribute("Minute"), xNote.GetAttribute("Second"), xNote.InnerText });
+			Assert.Equal(new[] { "21:05:30 - flying", "21:05:07 - lights & <sounds>" }, Callouts(objMainForm));
 			objMainForm.Close();
 		}
 
@@ -146,7 +164,7 @@ namespace zenrelio.LucidScribe.Tests
 		{
 			string strFile = WriteHour("NoteEEG", "<Comments />", "Days", "2033", "04", "06", "22.lsd");
 			var objMainForm = ShowHour(strFile);
-			AddNote(objMainForm, "10", "45", "lost");
+			AddNote(objMainForm, 10, 45, "lost");
 			Assert.Empty(Select(strFile, "//Comment"));
 			Assert.Empty(Callouts(objMainForm));
 			objMainForm.Close();
@@ -162,12 +180,17 @@ namespace zenrelio.LucidScribe.Tests
 			{
 				objFullScreenForm = (FullScreenForm)objForm;
 				arrShown = new[] { (objForm.Bounds == Screen.PrimaryScreen.Bounds).ToString(), objFullScreenForm.objHourView.lblTitle.Text, objFullScreenForm.objHourView.graph.Annotations.Single().Text };
+				// A callout clicked starts the replay at its minute, as in the main window.
+				MouseAtCallout(objFullScreenForm.objHourView.graph, "OnMouseDown", MouseButtons.Left);
 				// Escape, as the window system hands a key to the focused control.
 				Control objFocused = Start.AllControls(objForm).FirstOrDefault(objControl => objControl.Focused) ?? objForm;
 				typeof(Control).GetMethod("WndProc", Hidden).Invoke(objFocused, new object[] { Message.Create(objFocused.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero) });
 			}, () => typeof(Control).GetMethod("OnDoubleClick", Hidden).Invoke(objMainForm.objHourView.graph, new object[] { EventArgs.Empty }));
 			Assert.Equal(new[] { "True", "2033/04/06 - 23:00 - 23:59", "23:05:30 - flying" }, arrShown);
 			Assert.True(objFullScreenForm.IsDisposed);
+			ReplayForm objReplayForm = Application.OpenForms.OfType<ReplayForm>().Single();
+			Assert.Equal("2033/04/06 23:05 - flying", objReplayForm.lblDetails.Text);
+			objReplayForm.Close();
 			objMainForm.Close();
 		}
 
