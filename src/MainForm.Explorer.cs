@@ -75,14 +75,14 @@ namespace zenrelio.LucidScribe
         /// </summary>
         private void AddNodes(TreeNodeCollection objNodes, string strFolder)
         {
-            foreach (string strDirectory in Directory.GetDirectories(strFolder))
+            foreach (string strDirectory in ByName(Directory.GetDirectories(strFolder)))
             {
                 TreeNode objNode = objNodes.Add(Path.GetFileName(strDirectory));
                 objNode.Tag = strDirectory;
                 objNode.Nodes.Add("...");
             }
 
-            foreach (string strFile in Directory.GetFiles(strFolder, m_strSectionPattern))
+            foreach (string strFile in ByName(Directory.GetFiles(strFolder, m_strSectionPattern)))
             {
                 TreeNode objNode = objNodes.Add(Path.GetFileName(strFile));
                 objNode.Tag = strFile;
@@ -254,7 +254,16 @@ namespace zenrelio.LucidScribe
             try
             {
                 string strPath = (string)trvProjects.SelectedNode.Tag;
-                Process.Start(Directory.Exists(strPath) ? strPath : Path.GetDirectoryName(strPath));
+                string strFolder = Directory.Exists(strPath) ? strPath : Path.GetDirectoryName(strPath);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono cannot shell-execute a folder: the desktop's file manager opens it through xdg-open.
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + Path.GetFullPath(strFolder) + "\"") { UseShellExecute = false });
+                }
+                else
+                {
+                    Process.Start(strFolder);
+                }
             }
             catch (Exception ex)
             {
@@ -278,13 +287,23 @@ namespace zenrelio.LucidScribe
         private void ListInMenu(ToolStripMenuItem objMenu, ToolStripButton objSection, string[] arrPaths)
         {
             objMenu.DropDownItems.Clear();
-            foreach (string strPath in arrPaths)
+            foreach (string strPath in ByName(arrPaths))
             {
-                var objItem = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(strPath));
+                // Folders keep their whole name; files drop their extension.
+                var objItem = new ToolStripMenuItem(Directory.Exists(strPath) ? Path.GetFileName(strPath) : Path.GetFileNameWithoutExtension(strPath));
                 objItem.Tag = strPath;
                 objItem.Click += (objSender, objArgs) => SelectInSection(objSection, strPath);
                 objMenu.DropDownItems.Add(objItem);
             }
+        }
+
+        /// <summary>
+        /// Sorts the paths of one folder's files or subfolders by name.
+        /// </summary>
+        private static string[] ByName(string[] arrPaths)
+        {
+            Array.Sort(arrPaths, StringComparer.OrdinalIgnoreCase);
+            return arrPaths;
         }
 
         /// <summary>

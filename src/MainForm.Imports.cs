@@ -158,14 +158,29 @@ namespace zenrelio.LucidScribe
 
         /// <summary>
         /// A hypnogram, one sleep stage a line for each 30-second epoch from the start of the day's
-        /// (or entry's) first hour, becomes Plugin "Hypnogram" in its hour files.
+        /// (or entry's) first hour, becomes Plugin "Hypnogram" in its hour files. A day under Logs
+        /// starts at its first hour; an entry's hours, around the clock, begin after their largest
+        /// gap (22 for 00, 01, 22 and 23).
         /// </summary>
         private void mnuTrvImportHypnogram_Click(object sender, EventArgs e)
         {
             try
             {
                 string strFolder = (string)trvProjects.SelectedNode.Tag;
-                int intFirstHour = Convert.ToInt32(Path.GetFileNameWithoutExtension(GetHourFiles(strFolder)[0]));
+                List<int> lstHours = GetHourFiles(strFolder).ConvertAll(strFile => Convert.ToInt32(Path.GetFileNameWithoutExtension(strFile)));
+                int intFirstHour = lstHours[0];
+                if (!Path.GetFullPath(strFolder).StartsWith(Path.GetFullPath(Path.Combine(m_strPath, "Days")) + Path.DirectorySeparatorChar))
+                {
+                    int intGap = lstHours[0] + 24 - lstHours[lstHours.Count - 1];
+                    for (int intIndex = 1; intIndex < lstHours.Count; intIndex++)
+                    {
+                        if (lstHours[intIndex] - lstHours[intIndex - 1] > intGap)
+                        {
+                            intGap = lstHours[intIndex] - lstHours[intIndex - 1];
+                            intFirstHour = lstHours[intIndex];
+                        }
+                    }
+                }
 
                 var objOpenFileDialog = new OpenFileDialog();
                 objOpenFileDialog.Filter = "Text Files (*.txt)|*.txt|All Files (*.*)|*.*";
@@ -211,7 +226,15 @@ namespace zenrelio.LucidScribe
                 }
 
                 WriteMeans(dicHours, "Hypnogram");
-                toolDatabases.PerformClick();
+                // The section shown is loaded again.
+                foreach (ToolStripButton objSection in toolStrip.Items)
+                {
+                    if (objSection.Checked)
+                    {
+                        objSection.PerformClick();
+                        break;
+                    }
+                }
             }
             catch (Exception ex)
             {

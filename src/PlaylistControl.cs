@@ -26,7 +26,7 @@ public partial class PlaylistControl
             {
                 if (Directory.GetFiles(m_strPath + "Playlists", "*.ld3").Count() > 0)
                 {
-                    string strFileName = Directory.GetFiles(m_strPath + "Playlists", "*.ld3")[0];
+                    string strFileName = Directory.GetFiles(m_strPath + "Playlists", "*.ld3").OrderBy(strFile => strFile, StringComparer.OrdinalIgnoreCase).First();
 
                     string strItem = "<REM>";
                     // Escape keeps characters such as & or < in the path from breaking LoadXml.
@@ -95,7 +95,7 @@ public partial class PlaylistControl
             {
                 if (Directory.GetFiles(m_strPath + "Playlists", "*.ld3").Count() > 0)
                 {
-                    string strFileName = Directory.GetFiles(m_strPath + "Playlists", "*.ld3")[0];
+                    string strFileName = Directory.GetFiles(m_strPath + "Playlists", "*.ld3").OrderBy(strFile => strFile, StringComparer.OrdinalIgnoreCase).First();
 
                     string strItem = "<REM>";
                     strItem += "<Playlist>" + SecurityElement.Escape(strFileName) + "</Playlist>";

@@ -71,12 +71,17 @@ namespace zenrelio.LucidScribe.Tests
 		{
 			string strDay = Path.Combine(Start.Root, "Days", "2031", "01", "02");
 			WriteHour(strDay, "03", "");
+			WriteHour(strDay, "04", "");
+			WriteHour(Path.Combine(Start.Root, "Days", "2030", "12", "31"), "23", "");
 			Directory.CreateDirectory(Path.Combine(Start.Root, "Databases", "Explorer Sleep"));
 			WriteFile(Path.Combine(Start.Root, "Playlists", "Explorer Cues.ld3"), Playlist("Explorer Cues"));
 			WriteFile(Path.Combine(Start.Root, "Plugins", "ExplorerEEG.lsd"), "<LucidScribe />");
 			WriteFile(Path.Combine(Start.Root, "Plugouts", "Explorer.dll"), "");
 			var objMainForm = Start.MainForm();
 
+			// Listed by name.
+			string[] arrYears = objMainForm.trvProjects.Nodes.Cast<TreeNode>().Select(objNode => objNode.Text).ToArray();
+			Assert.Equal(arrYears.OrderBy(strText => strText, StringComparer.OrdinalIgnoreCase), arrYears);
 			TreeNode objYear = Node(objMainForm.trvProjects.Nodes, "2031");
 			Assert.Null(objYear.Nodes[0].Tag);
 			objMainForm.trvProjects.SelectedNode = objYear.Nodes[0];
@@ -86,6 +91,7 @@ namespace zenrelio.LucidScribe.Tests
 			TreeNode objMonth = Node(objYear.Nodes, "01");
 			objMonth.Expand();
 			Node(objMonth.Nodes, "02").Expand();
+			Assert.Equal(new[] { "03.lsd", "04.lsd" }, Node(objMonth.Nodes, "02").Nodes.Cast<TreeNode>().Select(objNode => objNode.Text));
 			Assert.Equal(5, Node(Node(objMonth.Nodes, "02").Nodes, "03.lsd").ImageIndex);
 			objYear.Collapse();
 			Assert.Equal(0, objYear.ImageIndex);
@@ -125,6 +131,14 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.True(objMainForm.mnuTrvNewPlaylist.Available && objMainForm.mnuTrvSetAsDefaultPlaylist.Available && objMainForm.mnuTrvExplorer.Available);
 			Assert.False(objMainForm.mnuTrvReplay.Available || objMainForm.mnuTrvExportTo.Available || objMainForm.mnuTrvImport.Available);
 
+			// Open File Location hands the file's folder to xdg-open (here a script that writes it down).
+			string strOpen = Path.Combine(Start.Root, "..", "bin", "xdg-open");
+			WriteFile(strOpen, "#!/bin/sh\necho \"$1\" > \"$0.out\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + strOpen + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(strOpen) + ":" + Environment.GetEnvironmentVariable("PATH"));
+			Start.Answer(objForm => objForm.Close(), () => objMainForm.mnuTrvExplorer.PerformClick());
+			Start.Pump(() => File.Exists(strOpen + ".out") && File.ReadAllText(strOpen + ".out") == Path.Combine(Start.Root, "Playlists") + "\n");
+
 			objMainForm.trvProjects.Nodes.Clear();
 			Assert.False(Opening(objMainForm, null));
 			objMainForm.Close();
@@ -156,13 +170,15 @@ namespace zenrelio.LucidScribe.Tests
 		[Fact]
 		public void DeleteAsksFirstAndTheMenusOpenWhatTheyList()
 		{
-			string strFolder = Path.Combine(Start.Root, "Databases", "Delete Me");
+			string strFolder = Path.Combine(Start.Root, "Databases", "Delete.Me");
 			WriteHour(Path.Combine(strFolder, "Subject", "Entry"), "01", "");
 			var objMainForm = Start.MainForm();
 			objMainForm.mnuDatabases.ShowDropDown();
-			objMainForm.mnuDatabases.DropDownItems.Cast<ToolStripItem>().First(objItem => objItem.Text == "Delete Me").PerformClick();
+			string[] arrItems = objMainForm.mnuDatabases.DropDownItems.Cast<ToolStripItem>().Select(objItem => objItem.Text).ToArray();
+			Assert.Equal(arrItems.OrderBy(strText => strText, StringComparer.OrdinalIgnoreCase), arrItems);
+			objMainForm.mnuDatabases.DropDownItems.Cast<ToolStripItem>().First(objItem => objItem.Text == "Delete.Me").PerformClick();
 			Assert.True(objMainForm.toolDatabases.Checked);
-			Assert.Equal("Delete Me", objMainForm.trvProjects.SelectedNode.Text);
+			Assert.Equal("Delete.Me", objMainForm.trvProjects.SelectedNode.Text);
 
 			Start.Answer(objForm => objForm.DialogResult = DialogResult.No, () => objMainForm.mnuTrvDelete.PerformClick());
 			Assert.True(Directory.Exists(strFolder));
@@ -170,9 +186,9 @@ namespace zenrelio.LucidScribe.Tests
 			string strMessage = null;
 			Start.Answer(objForm => { strMessage = Start.MessageText(objForm); objForm.DialogResult = DialogResult.Yes; }, () =>
 				typeof(MainForm).GetMethod("trvProjects_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objMainForm, new object[] { objMainForm.trvProjects, new KeyEventArgs(Keys.Delete) }));
-			Assert.Equal("Delete Delete Me?", strMessage);
+			Assert.Equal("Delete Delete.Me?", strMessage);
 			Assert.False(Directory.Exists(strFolder));
-			Assert.DoesNotContain(objMainForm.trvProjects.Nodes.Cast<TreeNode>(), objNode => objNode.Text == "Delete Me");
+			Assert.DoesNotContain(objMainForm.trvProjects.Nodes.Cast<TreeNode>(), objNode => objNode.Text == "Delete.Me");
 			objMainForm.Close();
 		}
 	}

@@ -110,6 +110,8 @@ namespace zenrelio.LucidScribe.Tests
 			string strFolder = Path.Combine(Start.Root, "Databases", "hyp" + Guid.NewGuid().ToString("N"), "Subject", "Night");
 			Directory.CreateDirectory(strFolder);
 			File.WriteAllText(Path.Combine(strFolder, "22.lsd"), "<LucidScribe><Plugins><Plugin Name=\"EEG\"><M N=\"00\" V=\"1\" /></Plugin></Plugins><Comments></Comments></LucidScribe>");
+			// After midnight comes last: the night starts at 22.
+			File.WriteAllText(Path.Combine(strFolder, "00.lsd"), "<LucidScribe><Plugins></Plugins><Comments></Comments></LucidScribe>");
 			var lstLines = new List<string> { "W", "W", "R", "N1", "2", "N3", "4", "x" };
 			lstLines.AddRange(Enumerable.Repeat("W", 112));
 			lstLines.AddRange(new[] { "N2", "N2" });
@@ -123,6 +125,19 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.StartsWith("00=0 01=1.5 02=3.5 03=4 04=0", Values(Path.Combine(strFolder, "22.lsd"), "Hypnogram"));
 			Assert.Equal("00=1", Values(Path.Combine(strFolder, "22.lsd"), "EEG"));
 			Assert.Equal("00=3", Values(Path.Combine(strFolder, "23.lsd"), "Hypnogram"));
+
+			// A day under Logs starts at its first hour, and Logs stays shown.
+			string strDay = Path.Combine(Start.Root, "Days", "2029", "01", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(strDay);
+			File.Copy(Path.Combine(strFolder, "00.lsd"), Path.Combine(strDay, "00.lsd"));
+			File.Copy(Path.Combine(strFolder, "00.lsd"), Path.Combine(strDay, "22.lsd"));
+			objMainForm.toolLogs.PerformClick();
+			objNode = objMainForm.trvProjects.Nodes.Add("Day");
+			objNode.Tag = strDay;
+			objMainForm.trvProjects.SelectedNode = objNode;
+			Run(strFile, null, () => objMainForm.mnuTrvImportHypnogram.PerformClick());
+			Assert.StartsWith("00=0 01=1.5", Values(Path.Combine(strDay, "00.lsd"), "Hypnogram"));
+			Assert.True(objMainForm.toolLogs.Checked);
 			objMainForm.Close();
 		}
 
