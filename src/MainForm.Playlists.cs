@@ -7,17 +7,24 @@ namespace zenrelio.LucidScribe
 {
     public partial class MainForm
     {
+        // The shown playlist's file, as it was named before its latest save.
+        private string m_strPlaylistFile;
+
         /// <summary>
         /// The playlist was saved, maybe under a new title: its node follows the file.
         /// </summary>
         private void objPlaylist_PlaylistChanged(string PlaylistName)
         {
-            TreeNode objNode = trvProjects.SelectedNode;
-            if (objNode != null && objNode.Tag != null && Path.GetExtension(objNode.Tag.ToString()).ToLower() == ".ld3")
+            foreach (TreeNode objNode in trvProjects.Nodes)
             {
-                objNode.Text = Path.GetFileName(objPlaylist.FileName);
-                objNode.Tag = objPlaylist.FileName;
+                if ((string)objNode.Tag == m_strPlaylistFile)
+                {
+                    objNode.Text = Path.GetFileName(objPlaylist.FileName);
+                    objNode.Tag = objPlaylist.FileName;
+                }
             }
+
+            m_strPlaylistFile = objPlaylist.FileName;
         }
 
         /// <summary>
@@ -46,6 +53,7 @@ namespace zenrelio.LucidScribe
             objHourView.Visible = false;
             objPlaylist.Visible = true;
             objPlaylist.LoadPlaylist(strFile, true);
+            m_strPlaylistFile = objPlaylist.FileName;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
@@ -10,6 +11,12 @@ namespace zenrelio.LucidScribe
 	/// </summary>
 	public class PlaylistLoadProgressForm : Form
 	{
+		/// <summary>
+		/// The embedded MP3 (base64) of each track loaded or saved, by name: a track pasted from
+		/// another playlist, or after its own was deleted, is no longer in the file it is saved over.
+		/// </summary>
+		internal static readonly Dictionary<string, string> Tracks = new Dictionary<string, string>();
+
 		public ListView Playlist;
 		public string Title;
 		public string Description;
@@ -40,6 +47,8 @@ namespace zenrelio.LucidScribe
 		{
 			try
 			{
+				// Cleared first, so a file that fails to load leaves no tracks of the playlist before.
+				Playlist.Items.Clear();
 				XmlDocument objXmlDocument = new XmlDocument();
 				objXmlDocument.Load(m_strFileName);
 
@@ -49,9 +58,9 @@ namespace zenrelio.LucidScribe
 				XmlNodeList objItems = objXmlDocument.DocumentElement.SelectNodes("Item");
 				pgbStatus.Maximum = objItems.Count;
 
-				Playlist.Items.Clear();
 				foreach (XmlNode objItem in objItems)
 				{
+					Tracks[objItem.Attributes["Name"].Value] = objItem.SelectSingleNode("FILE")?.InnerText;
 					var objListViewItem = new ListViewItem(objItem.Attributes["Name"].Value);
 					objListViewItem.Tag = "MEM::MP3::" + objItem.Attributes["Name"].Value;
 					objListViewItem.ImageIndex = 0;

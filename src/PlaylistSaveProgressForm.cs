@@ -69,9 +69,14 @@ namespace zenrelio.LucidScribe
 					{
 						objFile.InnerText = Convert.ToBase64String(File.ReadAllBytes(strTag.Replace("MP3::", "")));
 					}
-					else if (strTag.StartsWith("MEM::MP3::") && objOldDocument.DocumentElement != null)
+					else if (strTag.StartsWith("MEM::MP3::"))
 					{
-						foreach (XmlNode objOldItem in objOldDocument.DocumentElement.SelectNodes("Item"))
+						// Where the old file lacks the track (pasted from another playlist, or after its
+						// own was deleted), it keeps the bytes it was last loaded or saved with.
+						string strTrack;
+						PlaylistLoadProgressForm.Tracks.TryGetValue(strTag.Replace("MEM::MP3::", ""), out strTrack);
+						objFile.InnerText = strTrack;
+						foreach (XmlNode objOldItem in objOldDocument.SelectNodes("/*/Item"))
 						{
 							if (objOldItem.Attributes["Name"].Value == strTag.Replace("MEM::MP3::", ""))
 							{
@@ -81,6 +86,7 @@ namespace zenrelio.LucidScribe
 						}
 					}
 
+					PlaylistLoadProgressForm.Tracks[objListViewItem.Text] = objFile.InnerText;
 					pgbStatus.Value++;
 					pgbStatus.Refresh();
 				}

@@ -133,6 +133,11 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.Equal(strTitle + ".ld3", objNode.Text);
 			Assert.Equal(objMainForm.objPlaylist.FileName, objNode.Tag);
 			Assert.Equal(strTitle + ".ld3", Path.GetFileName(objMainForm.objPlaylist.FileName));
+
+			// Another playlist handed over while this node is selected: its save leaves the node alone.
+			objMainForm.TransferCommandLine(NewPlaylist());
+			Assert.Empty(Run(() => objMainForm.objPlaylist.txtTitle.Text = strTitle + " other"));
+			Assert.Equal(strTitle + ".ld3", objNode.Text);
 			objMainForm.Close();
 		}
 
@@ -147,6 +152,16 @@ namespace zenrelio.LucidScribe.Tests
 
 			Assert.Equal(new[] { "a.mp3", "b.mp3", "a.mp3" }, Names(objPlaylist.FileName));
 			Assert.Equal(Mp3(2), Tracks(objPlaylist.FileName)[2]);
+
+			// Pasted into another playlist, and again there after Copy and Delete: it keeps its sound.
+			string strOther = NewPlaylist(0);
+			objMainForm.TransferCommandLine(strOther);
+			Assert.Empty(Run(() => objPlaylist.mnuAnnotationPaste.PerformClick()));
+			Assert.Equal(new[] { Mp3(2) }, Tracks(strOther));
+			objPlaylist.lstPlaylist.Items[0].Selected = true;
+			objPlaylist.mnuAnnotationCopy.PerformClick();
+			Assert.Empty(Run(() => { objPlaylist.mnuAnnotationDelete.PerformClick(); objPlaylist.mnuAnnotationPaste.PerformClick(); }));
+			Assert.Equal(new[] { Mp3(2) }, Tracks(strOther));
 			objMainForm.Close();
 		}
 
@@ -264,6 +279,13 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.False(objMainForm.objHourView.Visible);
 			Assert.Equal(Path.GetFileName(strFile), Path.GetFileName(objMainForm.objPlaylist.FileName));
 			Assert.Equal(2, objMainForm.objPlaylist.lstPlaylist.Items.Count);
+
+			// A playlist that is not XML: the load error, and none of the tracks before.
+			string strBroken = Path.Combine(Playlists, Guid.NewGuid().ToString("N") + ".ld3");
+			File.WriteAllText(strBroken, "not xml");
+			Assert.Single(Run(() => objMainForm.TransferCommandLine(strBroken)));
+			Assert.Empty(objMainForm.objPlaylist.lstPlaylist.Items);
+			File.Delete(strBroken);
 			objMainForm.Close();
 		}
 
