@@ -125,10 +125,10 @@ namespace zenrelio.LucidScribe
 			try
 			{
 				// On first run, default settings are written and then read back like any saved
-				// file.
+				// file, the toss threshold in the current culture as SaveSettings writes it.
 				if (!File.Exists(this.m_strPath + "ImportEdfSettings.lsd"))
 				{
-					File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>EEG F8-F7</SelectedChannels><Channel>EEG F8-F7</Channel><DetectEyeMovements>0</DetectEyeMovements><YThreshold>100</YThreshold><XThreshold>8</XThreshold><X2Threshold>8</X2Threshold><EyeMoveCount>4</EyeMoveCount><HalfLife>1024</HalfLife><TCMP>0</TCMP><TossChannel>EEG F8-F7</TossChannel><TossThreshold>0.02</TossThreshold></LucidScribe>");
+					File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>EEG F8-F7</SelectedChannels><Channel>EEG F8-F7</Channel><DetectEyeMovements>0</DetectEyeMovements><YThreshold>100</YThreshold><XThreshold>8</XThreshold><X2Threshold>8</X2Threshold><EyeMoveCount>4</EyeMoveCount><HalfLife>1024</HalfLife><TCMP>0</TCMP><TossChannel>EEG F8-F7</TossChannel><TossThreshold>" + 0.02m.ToString() + "</TossThreshold></LucidScribe>");
 				}
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.Load(this.m_strPath + "ImportEdfSettings.lsd");
@@ -209,7 +209,7 @@ namespace zenrelio.LucidScribe
 				}
 				// Element order differs from the default file. Lookups are by name, so order does
 				// not matter.
-				File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>" + text + "</SelectedChannels><DetectEyeMovements>" + (this.chkDetectEyeMovements.Checked ? "1" : "0") + "</DetectEyeMovements><Channel>" + this.channelComboBox.Text + "</Channel><YThreshold>" + this.yThresholdInput.Value.ToString() + "</YThreshold><XThreshold>" + this.xThresholdInput.Value.ToString() + "</XThreshold><X2Threshold>" + this.x2ThresholdInput.Value.ToString() + "</X2Threshold><EyeMoveCount>" + this.eyeMoveCountInput.Value.ToString() + "</EyeMoveCount><HalfLife>" + this.halfLifeInput.Value.ToString() + "</HalfLife><TossChannel>" + this.tossChannelComboBox.Text + "</TossChannel><TossThreshold>" + this.tossThresholdInput.Value.ToString() + "</TossThreshold><TCMP>" + (this.chkTCMP.Checked ? "1" : "0") + "</TCMP></LucidScribe>");
+				File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>" + System.Security.SecurityElement.Escape(text) + "</SelectedChannels><DetectEyeMovements>" + (this.chkDetectEyeMovements.Checked ? "1" : "0") + "</DetectEyeMovements><Channel>" + System.Security.SecurityElement.Escape(this.channelComboBox.Text) + "</Channel><YThreshold>" + this.yThresholdInput.Value.ToString() + "</YThreshold><XThreshold>" + this.xThresholdInput.Value.ToString() + "</XThreshold><X2Threshold>" + this.x2ThresholdInput.Value.ToString() + "</X2Threshold><EyeMoveCount>" + this.eyeMoveCountInput.Value.ToString() + "</EyeMoveCount><HalfLife>" + this.halfLifeInput.Value.ToString() + "</HalfLife><TossChannel>" + System.Security.SecurityElement.Escape(this.tossChannelComboBox.Text) + "</TossChannel><TossThreshold>" + this.tossThresholdInput.Value.ToString() + "</TossThreshold><TCMP>" + (this.chkTCMP.Checked ? "1" : "0") + "</TCMP></LucidScribe>");
 			}
 			catch (System.Exception ex)
 			{

@@ -23,7 +23,23 @@ namespace zenrelio.LucidScribe.Tests
 			string strName = "edf" + Guid.NewGuid().ToString("N");
 			string strEdf = WriteEdf(strName, "02.01.24", "10.58.30", 240, new[] { "EEG", "EMG" }, new[] { 4, 2 },
 				(intSignal, k) => intSignal == 1 ? 7 : 10 * ((30 + k / 4) / 60 + 1) + (k % 2 == 0 ? 5 : -5));
-			Run(strEdf, objForm => { objForm.lstChannels.Items[0].Checked = true; objForm.lstChannels.Items[1].Checked = true; objForm.txtDatabase.Text = ""; objForm.txtResearcher.Text = ""; objForm.txtEntry.Text = ""; }, () => objMainForm.mnuFileImportEDF.PerformClick());
+			// A first run where the decimal mark is a comma: the default toss threshold is 0.02.
+			string strSettings = Path.Combine(Start.Root, "ImportEdfSettings.lsd");
+			File.Delete(strSettings);
+			decimal decToss = 0;
+			CultureInfo objCulture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Run(strEdf, objForm => { decToss = objForm.tossThresholdInput.Value; objForm.lstChannels.Items[0].Checked = true; objForm.lstChannels.Items[1].Checked = true; objForm.txtDatabase.Text = ""; objForm.txtResearcher.Text = ""; objForm.txtEntry.Text = ""; }, () => objMainForm.mnuFileImportEDF.PerformClick());
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = objCulture;
+				File.Delete(strSettings);
+			}
+
+			Assert.Equal(0.02m, decToss);
 
 			string strFolder = Path.Combine(Start.Root, "Databases", "EDF", strName, "2024-01-02");
 			Assert.Equal("58=10 59=20", Values(Path.Combine(strFolder, "10.lsd"), "EEG"));
