@@ -173,7 +173,8 @@ public partial class PlaylistControl
         {
             NAudio.Wave.WaveStream mainOutputStream = new NAudio.Wave.Mp3FileReader(FileName);
             NAudio.Wave.WaveOut objWaveOut = new NAudio.Wave.WaveOut();
-            
+            // The device and the reader are let go once the track has played.
+            objWaveOut.PlaybackStopped += (sender, e) => { objWaveOut.Dispose(); mainOutputStream.Dispose(); };
             objWaveOut.Init(mainOutputStream);
             objWaveOut.Play();
         }
@@ -216,7 +217,7 @@ public partial class PlaylistControl
             {
                 NAudio.Wave.WaveStream mainOutputStream = new NAudio.Wave.Mp3FileReader(Item.Replace("MP3::", ""));
                 NAudio.Wave.WaveOut devOut = new NAudio.Wave.WaveOut();
-                
+                devOut.PlaybackStopped += (sender, e) => { devOut.Dispose(); mainOutputStream.Dispose(); };
                 devOut.Init(mainOutputStream);
                 devOut.Play();
 
@@ -225,7 +226,8 @@ public partial class PlaylistControl
 
             if (Item.StartsWith("MEM::MP3::"))
             {
-                XmlReader objXmlReader = XmlReader.Create(FileName);
+                // Closed on every way out of this block, a return or a throw included.
+                using XmlReader objXmlReader = XmlReader.Create(FileName);
 
                 while (objXmlReader.ReadToFollowing("Item"))
                 {
@@ -258,7 +260,7 @@ public partial class PlaylistControl
 
                             try
                             {
-                                FileStream objFileStream = new FileStream(strTempFile, FileMode.Create);
+                                using FileStream objFileStream = new FileStream(strTempFile, FileMode.Create);
 
                                 byte[] arrBuffer = new byte[1024];
                                 // FILE content is base64, decoded in 1024-byte chunks. A return of
@@ -279,23 +281,25 @@ public partial class PlaylistControl
                             }
 
                             // Write errors are ignored above. Playback of whatever reached the
-                            // temp file is still tried.
+                            // temp file is still tried; where the track was written whole (the
+                            // reader is closed), its playback error is the one shown.
                             try
                             {
                                 NAudio.Wave.WaveStream mainOutputStream = new NAudio.Wave.Mp3FileReader(strTempFile);
                                 NAudio.Wave.WaveOut devOut = new NAudio.Wave.WaveOut();
-                                
+                                devOut.PlaybackStopped += (sender, e) => { devOut.Dispose(); mainOutputStream.Dispose(); };
                                 devOut.Init(mainOutputStream);
                                 devOut.Play();
                                 return;
                             }
-                            catch (Exception)
+                            catch (Exception) when (objXmlReader.ReadState != ReadState.Closed)
                             {
                             }
 
-                            NAudio.Wave.WaveStream mainOutputStream2 = new NAudio.Wave.Mp3FileReader(objXmlReader.ReadContentAsString());
+                            // The track was not written: it plays from the FILE element's base64.
+                            NAudio.Wave.WaveStream mainOutputStream2 = new NAudio.Wave.Mp3FileReader(new MemoryStream(Convert.FromBase64String(objXmlReader.ReadElementContentAsString())));
                             NAudio.Wave.WaveOut devOut2 = new NAudio.Wave.WaveOut();
-                            
+                            devOut2.PlaybackStopped += (sender, e) => { devOut2.Dispose(); mainOutputStream2.Dispose(); };
                             devOut2.Init(mainOutputStream2);
                             devOut2.Play();
                             return;
@@ -314,7 +318,7 @@ public partial class PlaylistControl
     }
 
     /// <summary>
-    /// Repeated calls with the current FileName do nothing.
+    /// Repeated calls with the current FileName do nothing, once it has loaded.
     /// </summary>
     public void LoadPlaylist(string strFileName, bool ShowLoading)
     {
@@ -325,8 +329,8 @@ public partial class PlaylistControl
                 return;
             }
 
-            // Set before loading. If the load fails, FileName keeps this value, and a retry with
-            // the same name returns early.
+            // Set before loading. If the load fails, FileName is cleared, so a retry with the
+            // same name loads it again.
             FileName = strFileName;
 
             // Must be set before Title and Description are assigned. Their TextChanged handlers
@@ -334,7 +338,11 @@ public partial class PlaylistControl
             m_boolLoading = true;
             var objPlaylistLoadProgressForm = new PlaylistLoadProgressForm();
             objPlaylistLoadProgressForm.SetData(FileName, lstPlaylist, ShowLoading);
-            objPlaylistLoadProgressForm.ShowDialog();
+            if (objPlaylistLoadProgressForm.ShowDialog() != DialogResult.OK)
+            {
+                FileName = null;
+            }
+
             lstPlaylist = objPlaylistLoadProgressForm.Playlist;
             txtTitle.Text = objPlaylistLoadProgressForm.Title;
             txtDescription.Text = objPlaylistLoadProgressForm.Description;

@@ -7,7 +7,8 @@ using System.Xml;
 namespace zenrelio.LucidScribe
 {
 	/// <summary>
-	/// Reads a playlist (.ld3) into the list view it is handed: one item a track, then closes.
+	/// Reads a playlist (.ld3) into the list view it is handed: one item a track, then closes,
+	/// with DialogResult OK where the whole file was read.
 	/// </summary>
 	public class PlaylistLoadProgressForm : Form
 	{
@@ -69,6 +70,8 @@ namespace zenrelio.LucidScribe
 					pgbStatus.Value++;
 					pgbStatus.Refresh();
 				}
+
+				this.DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)
 			{

@@ -1,6 +1,7 @@
 // Stand-in for NAudio's NAudio.Wave.Mp3FileReader: decodes the MP3 with the managed decoder NLayer
 // instead of Windows' ACM codec, giving 16-bit PCM.
 using System;
+using System.IO;
 using NLayer;
 
 namespace NAudio.Wave
@@ -14,6 +15,11 @@ namespace NAudio.Wave
 		public Mp3FileReader(string mp3FileName)
 		{
 			m_objMpegFile = new MpegFile(mp3FileName);
+		}
+
+		public Mp3FileReader(Stream inputStream)
+		{
+			m_objMpegFile = new MpegFile(inputStream);
 		}
 
 		// NLayer counts float samples (4 bytes each); this stream gives 2 bytes a sample.

@@ -1,10 +1,14 @@
 // Stand-in for NAudio's NAudio.Wave.WaveOut (winmm.dll): a sound card that takes the whole stream.
-// Play reads the stream to its end, as a device would while playing it, then closes it.
+// Play reads the stream to its end, as a device would while playing it, then raises PlaybackStopped.
+using System;
+
 namespace NAudio.Wave
 {
-	public class WaveOut
+	public class WaveOut : IDisposable
 	{
 		private WaveStream m_objStream;
+
+		public event EventHandler PlaybackStopped;
 
 		public void Init(WaveStream waveProvider)
 		{
@@ -18,7 +22,13 @@ namespace NAudio.Wave
 			{
 			}
 
-			m_objStream.Dispose();
+			PlaybackStopped?.Invoke(this, EventArgs.Empty);
+		}
+
+		// Lets go of the device; the stream is its owner's to dispose.
+		public void Dispose()
+		{
+			m_objStream = null;
 		}
 	}
 }
