@@ -343,6 +343,9 @@ namespace zenrelio.LucidScribe
 
         private System.Windows.Forms.DataVisualization.Charting.ElementPosition tmpInnerPlotPosition;
 
+        [System.Runtime.InteropServices.DllImport("gdi32")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private void mnuCopyToClipboard_Click(object sender, EventArgs e)
         {
             CopyToClipboard(false);
@@ -364,9 +367,16 @@ namespace zenrelio.LucidScribe
                 callout.BackColor = Color.LightSteelBlue;
             }
 
-            var bmp = new Bitmap(640, 320, PixelFormat.Format32bppArgb);
+            using var bmp = new Bitmap(640, 320, PixelFormat.Format32bppArgb);
             graph.DrawToBitmap(bmp, new Rectangle(0, 0, 640, 320));
-            Clipboard.SetImage(Image.FromHbitmap(bmp.GetHbitmap()));
+            var hBitmap = bmp.GetHbitmap();
+            Clipboard.SetImage(Image.FromHbitmap(hBitmap));
+            // The GDI bitmap is deleted once copied; Mono's gdi32 (libgdiplus) has no DeleteObject.
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                DeleteObject(hBitmap);
+            }
+
             foreach (var callout in graph.Annotations)
             {
                 callout.BackColor = Color.White;
