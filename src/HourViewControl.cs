@@ -173,8 +173,9 @@ namespace zenrelio.LucidScribe
                     intPlugins = intPlugins + 1;
                     foreach (XmlNode M in xPlugin.SelectNodes("M"))
                     {
-                        myseries.Points.Add(new double[] { Convert.ToDouble(M.Attributes["V"].InnerText) });
-                        dblTotal = dblTotal + Convert.ToDouble(M.Attributes["V"].InnerText);
+                        // Values are written with a decimal point, whatever the culture.
+                        myseries.Points.Add(new double[] { Convert.ToDouble(M.Attributes["V"].InnerText, System.Globalization.CultureInfo.InvariantCulture) });
+                        dblTotal = dblTotal + Convert.ToDouble(M.Attributes["V"].InnerText, System.Globalization.CultureInfo.InvariantCulture);
                         // Minute labels come from the first loaded plugin only, so several series
                         // do not add duplicate labels. Points added without X values sit at
                         // indexes 1, 2, 3 and so on. Each label spans five either side of its

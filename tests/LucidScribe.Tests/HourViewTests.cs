@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -119,6 +120,20 @@ namespace zenrelio.LucidScribe.Tests
 			Assert.Equal("HourEEG", objMainForm.objHourView.graph.Series.Single().Name);
 			Assert.Equal(12, objMainForm.objHourView.graph.Series[0].Points.Count);
 			Assert.Equal(new[] { "06:05:30 - flying" }, Callouts(objMainForm));
+
+			// Where the decimal mark is a comma, values are still read with a point: 18 - 3 * 3 + 3 * 0.5.
+			string strFile = WriteHour("HourEEG", Dream, "Days", "2033", "04", "05", "07.lsd");
+			File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("V=\"3\"", "V=\"0.5\""));
+			CultureInfo objCulture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Assert.Equal(10, objMainForm.objHourView.LoadHour(strFile, "07"));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = objCulture;
+			}
 
 			// Hovering the callout highlights it on the screen: the chart redraws with its white text.
 			bool blnHighlighted = false;
