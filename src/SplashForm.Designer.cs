@@ -33,7 +33,7 @@ namespace zenrelio.LucidScribe
         public SplashForm()
         {
             this.InitializeComponent();
-            this.Load += new EventHandler(this.SplashForm3_Load);
+            this.Load += new EventHandler(this.SplashForm_Load);
             this.tmrCPU.Enabled = false;
             this.m_objCPUCounter = new PerformanceCounter();
             this.m_objCPUCounter.CategoryName = "Processor";
@@ -53,10 +53,9 @@ namespace zenrelio.LucidScribe
         private void AddChannel(string Channel)
         {
             this.graph.Series.Add(Channel).ChartType = SeriesChartType.Spline;
-            for (int num = 2; num <= 100; num++)
+            for (int intPoint = 2; intPoint <= 100; intPoint++)
             {
-                double[] points = { 0.0 };
-                this.graph.Series[Channel].Points.Add(points);
+                this.graph.Series[Channel].Points.Add(0.0);
             }
         }
 
@@ -65,48 +64,41 @@ namespace zenrelio.LucidScribe
             Series series = this.graph.Series.Add("White");
             series.ChartType = SeriesChartType.Spline;
             series.Color = Color.Transparent;
-            double[] points = { 900.0 };
-            this.graph.Series["White"].Points.Add(points);
+            this.graph.Series["White"].Points.Add(900.0);
         }
 
-        private void SplashForm3_Load(object sender, EventArgs e)
+        private void SplashForm_Load(object sender, EventArgs e)
         {
-            System.Drawing.Drawing2D.GraphicsPath path;
-            path = new System.Drawing.Drawing2D.GraphicsPath();
-            PointF point = new PointF();
-            int num = 20;
-            for (int num2 = 0; num2 < 640; num2 += 20)
+            var path = new System.Drawing.Drawing2D.GraphicsPath();
+            int intWave = 20;
+            for (int intX = 0; intX < 640; intX += 20)
             {
-                PointF tf2 = new PointF((float) num2, 0f);
-                PointF tf3 = new PointF((float) (num2 + (num / 2)), 11f);
-                PointF tf4 = new PointF((float) (num2 + num), 0f);
-                path.AddCurve(new PointF[] { tf2, tf3, tf4 }, 0.95f);
-                point = tf4;
-                path.AddLine(point, new PointF((float) (num2 + 20), 0f));
+                PointF pntStart = new PointF(intX, 0f);
+                PointF pntMiddle = new PointF(intX + (intWave / 2), 11f);
+                PointF pntEnd = new PointF(intX + intWave, 0f);
+                path.AddCurve(new PointF[] { pntStart, pntMiddle, pntEnd }, 0.95f);
+                path.AddLine(pntEnd, new PointF(intX + 20, 0f));
             }
-            for (int num3 = 10; num3 < 450; num3 += 20)
+            for (int intY = 10; intY < 450; intY += 20)
             {
-                PointF tf5 = new PointF(640f, (float) num3);
-                PointF tf6 = new PointF(630f, (float) (num3 + (num / 2)));
-                PointF tf7 = new PointF(640f, (float) (num3 + num));
-                path.AddCurve(new PointF[] { tf5, tf6, tf7 }, 0.95f);
-                point = tf7;
+                PointF pntStart = new PointF(640f, intY);
+                PointF pntMiddle = new PointF(630f, intY + (intWave / 2));
+                PointF pntEnd = new PointF(640f, intY + intWave);
+                path.AddCurve(new PointF[] { pntStart, pntMiddle, pntEnd }, 0.95f);
             }
-            for (int num4 = 640; num4 >= 0; num4 -= 20)
+            for (int intX = 640; intX >= 0; intX -= 20)
             {
-                PointF tf8 = new PointF((float) num4, 460f);
-                PointF tf9 = new PointF((float) (num4 - (num / 2)), 450f);
-                PointF tf10 = new PointF((float) (num4 - num), 460f);
-                path.AddCurve(new PointF[] { tf8, tf9, tf10 }, 0.95f);
-                point = tf10;
+                PointF pntStart = new PointF(intX, 460f);
+                PointF pntMiddle = new PointF(intX - (intWave / 2), 450f);
+                PointF pntEnd = new PointF(intX - intWave, 460f);
+                path.AddCurve(new PointF[] { pntStart, pntMiddle, pntEnd }, 0.95f);
             }
-            for (int num5 = 450; num5 > 10; num5 -= 20)
+            for (int intY = 450; intY > 10; intY -= 20)
             {
-                PointF tf11 = new PointF(0f, (float) num5);
-                PointF tf12 = new PointF(10f, (float) (num5 - (num / 2)));
-                PointF tf13 = new PointF(0f, (float) (num5 - num));
-                path.AddCurve(new PointF[] { tf11, tf12, tf13 }, 0.95f);
-                point = tf13;
+                PointF pntStart = new PointF(0f, intY);
+                PointF pntMiddle = new PointF(10f, intY - (intWave / 2));
+                PointF pntEnd = new PointF(0f, intY - intWave);
+                path.AddCurve(new PointF[] { pntStart, pntMiddle, pntEnd }, 0.95f);
             }
             this.Region = new Region(path);
             this.Left = (Screen.PrimaryScreen.Bounds.Width / 2) - (this.Width / 2);
@@ -143,9 +135,8 @@ namespace zenrelio.LucidScribe
                 path = this.m_strPath + "Databases";
                 if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 MessageBox.Show(exception.Message, "LucidScribe.Splash.LoadFolders()", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
             }
@@ -160,15 +151,13 @@ namespace zenrelio.LucidScribe
                 Application.DoEvents();
                 this.CheckFolders();
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(0x80);
+                System.Threading.Thread.Sleep(128);
                 Application.DoEvents();
 
                 this.m_formMain = new MainForm();             
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
-
                 if (exception.Message.Contains("80040154"))
                 {
                     if (MessageBox.Show(
@@ -182,10 +171,8 @@ namespace zenrelio.LucidScribe
                         {
                             Process.Start("http://windows.microsoft.com/en-us/windows/download-windows-media-player");
                         }
-                        catch (Exception exception2)
+                        catch (Exception downloadException)
                         {
-                            Exception downloadException = exception2;
-
                             MessageBox.Show(downloadException.Message, "Lucid Scribe.MediaPlayer.Download()", MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand);
                         }
@@ -220,7 +207,7 @@ namespace zenrelio.LucidScribe
             this.UpdateChannel("CPU3", 0);
             Application.DoEvents();
             this.m_intTicks++;
-            if ((((this.m_intTicks > 0x20) && (this.m_formMain != null)) && this.m_formMain.Loaded))
+            if (this.m_intTicks > 32 && this.m_formMain != null && this.m_formMain.Loaded)
             {
                 if (this.Opacity != 0.6)
                 {
@@ -241,8 +228,7 @@ namespace zenrelio.LucidScribe
 
         private void UpdateChannel(string Channel, int Value)
         {
-            double[] points = { (double) Value };
-            this.graph.Series[Channel].Points.Add(points);
+            this.graph.Series[Channel].Points.Add(Value);
             this.graph.Series[Channel].Points.Remove(this.graph.Series[Channel].Points[0]);
         }
 
@@ -340,9 +326,9 @@ namespace zenrelio.LucidScribe
         {
             this.UpdateChannel("CPU", Value);
             this.UpdateChannel("MEM", 0);
-            this.UpdateChannel("CPU1", Value - ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
-            this.UpdateChannel("CPU2", Value + ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
-            this.UpdateChannel("CPU3", Value + ((int) Conversion.Int((float) (VBMath.Rnd() * 40f))));
+            this.UpdateChannel("CPU1", Value - (int)Conversion.Int(VBMath.Rnd() * 40f));
+            this.UpdateChannel("CPU2", Value + (int)Conversion.Int(VBMath.Rnd() * 40f));
+            this.UpdateChannel("CPU3", Value + (int)Conversion.Int(VBMath.Rnd() * 40f));
         }
 
         private void UpdateChannelsExact(int Value)
