@@ -52,7 +52,7 @@ namespace zenrelio.LucidScribe
 		}
 
 		private string m_strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\zenrelio\\Lucid Scribe\\";
-		private void ReplayForm_FormClosing(object sender, FormClosingEventArgs e)
+		private void SessionForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			tmrTick.Enabled = false;
 			if (m_objClient != null)
@@ -224,7 +224,7 @@ namespace zenrelio.LucidScribe
       MinimizeBox = false;
       Name = "SessionForm";
       Text = "Session";
-      FormClosing += ReplayForm_FormClosing;
+      FormClosing += SessionForm_FormClosing;
       Panel3D2.ResumeLayout(false);
       Panel3D4.ResumeLayout(false);
       ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace zenrelio.LucidScribe
 		}
 
 		private string m_strPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\zenrelio\\Lucid Scribe\\";
-		private void ReplayForm_FormClosing(object sender, FormClosingEventArgs e)
+		private void StreamForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			tmrTick.Enabled = false;
 			if (m_objListener != null)
@@ -239,7 +239,7 @@ namespace zenrelio.LucidScribe
       MinimizeBox = false;
       Name = "StreamForm";
       Text = "Stream";
-      FormClosing += ReplayForm_FormClosing;
+      FormClosing += StreamForm_FormClosing;
       Panel3D2.ResumeLayout(false);
       Panel3D4.ResumeLayout(false);
       ResumeLayout(false);
