@@ -231,7 +231,7 @@ public partial class PlaylistControl
 
                 while (objXmlReader.ReadToFollowing("Item"))
                 {
-                    if (Item.ToString().Replace("MEM::MP3::", "") == objXmlReader.GetAttribute("Name"))
+                    if (Item.Replace("MEM::MP3::", "") == objXmlReader.GetAttribute("Name"))
                     {
                         // Moves to the Item's first child. If that read lands on whitespace, which
                         // has an empty name, one more read reaches the element.
@@ -250,12 +250,12 @@ public partial class PlaylistControl
                             string strTempFolder = Path.GetFullPath(m_strPath + @"\Playlists\Temp\");
                             // GetFullPath resolves "..", so a name such as "..\x.mp3" ends up
                             // outside Temp and is rejected below.
-                            string strTempFile = Path.GetFullPath(strTempFolder + Item.ToString().Replace("MEM::MP3::", ""));
+                            string strTempFile = Path.GetFullPath(strTempFolder + Item.Replace("MEM::MP3::", ""));
 
                             if (!strTempFile.StartsWith(strTempFolder, StringComparison.OrdinalIgnoreCase))
                             {
                                 objXmlReader.Close();
-                                throw new IOException("Invalid track name: " + Item.ToString().Replace("MEM::MP3::", ""));
+                                throw new IOException("Invalid track name: " + Item.Replace("MEM::MP3::", ""));
                             }
 
                             try
@@ -416,7 +416,7 @@ public partial class PlaylistControl
         }
     }
 
-    private void lstPlugins_MouseMove(object sender, MouseEventArgs e)
+    private void lstPlaylist_MouseMove(object sender, MouseEventArgs e)
     {
         if (lstPlaylist.GetItemAt(e.X, e.Y) != null)
         {
