@@ -63,8 +63,8 @@ namespace zenrelio.LucidScribe
             // needs at least three ancestors.
             lblTitle.Text = new DirectoryInfo(strFile).Parent.Parent.Parent.Name + "/" + new DirectoryInfo(strFile).Parent.Parent.Name + "/" + new DirectoryInfo(strFile).Parent.Name + " - " + strHour + ":00 - " + strHour + ":59";
             double dblIndex = 0;
-            var xReader = new XmlDocument();
-            xReader.Load(strFile);
+            var xDocument = new XmlDocument();
+            xDocument.Load(strFile);
             // Clearing first lets a reload, such as the one after adding a note, start without
             // duplicate series, callouts or labels.
             graph.Series.Clear();
@@ -72,7 +72,7 @@ namespace zenrelio.LucidScribe
             this.graph.ChartAreas[0].AxisX.CustomLabels.Clear();
 
             int intPlugins = 0;
-            foreach (XmlNode xPlugin in xReader.DocumentElement.SelectNodes("Plugins/Plugin"))
+            foreach (XmlNode xPlugin in xDocument.DocumentElement.SelectNodes("Plugins/Plugin"))
             {
                 var loadPlugin = false;
                 if (Plugins == "ALL")
@@ -191,14 +191,14 @@ namespace zenrelio.LucidScribe
                             }
                         }
 
-                        foreach (XmlNode xComment in xReader.DocumentElement.SelectNodes("Comments/Comment"))
+                        foreach (XmlNode xComment in xDocument.DocumentElement.SelectNodes("Comments/Comment"))
                         {
                             // Minutes are compared as integers, so "05" matches "5". TCMP comments
                             // are never drawn. A comment whose minute has no M row for its plugin
                             // is never shown.
                             if (xComment.Attributes["Plugin"].InnerText == xPlugin.Attributes["Name"].InnerText && !(xComment.Attributes["Type"].InnerText == "TCMP") && Convert.ToInt32(xComment.Attributes["Minute"].InnerText) == Convert.ToInt32(M.Attributes["N"].InnerText))
                             {
-                                var strFullHour = default(string);
+                                string strFullHour;
                                 if (Convert.ToInt32(Hour) < 10)
                                 {
                                     strFullHour = "0" + Convert.ToInt32(Hour).ToString();
@@ -388,7 +388,7 @@ namespace zenrelio.LucidScribe
 
         public void Maximize(bool keepAxes)
         {
-            graph.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left);
+            graph.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             graph.Width = 640;
             graph.Height = 320;
             graph.BackColor = Color.White;
@@ -407,7 +407,7 @@ namespace zenrelio.LucidScribe
         public void Minimize()
         {
             this.graph.ChartAreas[0].InnerPlotPosition = tmpInnerPlotPosition;
-            graph.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right);
+            graph.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right;
             // These margins match the designer layout: 774 - 6 = 768 wide and 431 - 28 = 403 high,
             // leaving room for the title bar.
             graph.Width = Width - 6;
@@ -433,7 +433,7 @@ namespace zenrelio.LucidScribe
             var dialogResult = noteForm.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
-                var strFullHour = default(string);
+                string strFullHour;
                 // The hour part comes from the current clock, but it only pads the string for the
                 // split below. Just timeLine[1] and timeLine[2] reach the file. For example,
                 // minute "5" and second "30" give "HH:05:30", stored as Minute='05' Second='30'.
