@@ -138,15 +138,15 @@ namespace zenrelio.LucidScribe
 				}
 				// SelectedChannels is required. If it is missing, the exception stops every later
 				// setting. Names are matched exactly against channels already in the list.
-				string[] array = xmlDocument.DocumentElement.SelectSingleNode("SelectedChannels").InnerText.Split(new char[]
+				string[] selectedChannels = xmlDocument.DocumentElement.SelectSingleNode("SelectedChannels").InnerText.Split(new char[]
 				{
 					','
 				});
-				foreach (string text in array)
+				foreach (string channel in selectedChannels)
 				{
 					foreach (ListViewItem listViewItem in this.lstChannels.Items)
 					{
-						if (text == listViewItem.Text)
+						if (channel == listViewItem.Text)
 						{
 							listViewItem.Checked = true;
 						}
@@ -197,19 +197,19 @@ namespace zenrelio.LucidScribe
 		{
 			try
 			{
-				string text = "";
+				string selectedChannels = "";
 				foreach (ListViewItem listViewItem in this.lstChannels.Items)
 				{
 					if (listViewItem.Checked)
 					{
 						// Builds a comma list with no leading comma, e.g. "A,B". It is empty if
 						// nothing is checked.
-						text += (text == "" ? listViewItem.Text : ("," + listViewItem.Text));
+						selectedChannels += (selectedChannels == "" ? listViewItem.Text : ("," + listViewItem.Text));
 					}
 				}
 				// Element order differs from the default file. Lookups are by name, so order does
 				// not matter.
-				File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>" + System.Security.SecurityElement.Escape(text) + "</SelectedChannels><DetectEyeMovements>" + (this.chkDetectEyeMovements.Checked ? "1" : "0") + "</DetectEyeMovements><Channel>" + System.Security.SecurityElement.Escape(this.channelComboBox.Text) + "</Channel><YThreshold>" + this.yThresholdInput.Value.ToString() + "</YThreshold><XThreshold>" + this.xThresholdInput.Value.ToString() + "</XThreshold><X2Threshold>" + this.x2ThresholdInput.Value.ToString() + "</X2Threshold><EyeMoveCount>" + this.eyeMoveCountInput.Value.ToString() + "</EyeMoveCount><HalfLife>" + this.halfLifeInput.Value.ToString() + "</HalfLife><TossChannel>" + System.Security.SecurityElement.Escape(this.tossChannelComboBox.Text) + "</TossChannel><TossThreshold>" + this.tossThresholdInput.Value.ToString() + "</TossThreshold><TCMP>" + (this.chkTCMP.Checked ? "1" : "0") + "</TCMP></LucidScribe>");
+				File.WriteAllText(this.m_strPath + "ImportEdfSettings.lsd", "<LucidScribe><SelectedChannels>" + System.Security.SecurityElement.Escape(selectedChannels) + "</SelectedChannels><DetectEyeMovements>" + (this.chkDetectEyeMovements.Checked ? "1" : "0") + "</DetectEyeMovements><Channel>" + System.Security.SecurityElement.Escape(this.channelComboBox.Text) + "</Channel><YThreshold>" + this.yThresholdInput.Value.ToString() + "</YThreshold><XThreshold>" + this.xThresholdInput.Value.ToString() + "</XThreshold><X2Threshold>" + this.x2ThresholdInput.Value.ToString() + "</X2Threshold><EyeMoveCount>" + this.eyeMoveCountInput.Value.ToString() + "</EyeMoveCount><HalfLife>" + this.halfLifeInput.Value.ToString() + "</HalfLife><TossChannel>" + System.Security.SecurityElement.Escape(this.tossChannelComboBox.Text) + "</TossChannel><TossThreshold>" + this.tossThresholdInput.Value.ToString() + "</TossThreshold><TCMP>" + (this.chkTCMP.Checked ? "1" : "0") + "</TCMP></LucidScribe>");
 			}
 			catch (System.Exception ex)
 			{
