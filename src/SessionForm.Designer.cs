@@ -174,7 +174,7 @@ namespace zenrelio.LucidScribe
       // 
       lblDetails.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
       lblDetails.BackColor = Color.SteelBlue;
-      lblDetails.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, Convert.ToByte(0));
+      lblDetails.Font = new Font("Verdana", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
       lblDetails.ForeColor = Color.White;
       lblDetails.Location = new Point(7, 3);
       lblDetails.Name = "lblDetails";
@@ -215,7 +215,7 @@ namespace zenrelio.LucidScribe
       ClientSize = new Size(631, 127);
       Controls.Add(btnCancel);
       Controls.Add(Panel3D2);
-      Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
+      Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
       ForeColor = Color.MidnightBlue;
       FormBorderStyle = FormBorderStyle.FixedSingle;
       Icon = (Icon)resources.GetObject("$this.Icon");

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Resources;
-using System.Runtime.CompilerServices;
 
 namespace zenrelio.LucidScribe.My.Resources
 {
@@ -50,8 +49,7 @@ namespace zenrelio.LucidScribe.My.Resources
 		{
 			get
 			{
-				object @object = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("bodybg", resourceCulture));
-				return (Bitmap)@object;
+				return (Bitmap)ResourceManager.GetObject("bodybg", resourceCulture);
 			}
 		}
 
