@@ -40,7 +40,7 @@ namespace zenrelio.LucidScribe
         }
 
         /// <summary>
-        /// Shows one section of R in the tree: its folders, and its files that fit the pattern.
+        /// Shows one section of the data folder in the tree: its folders, and its files that fit the pattern.
         /// </summary>
         private void LoadSection(ToolStripButton objButton, string strFolder, string strPattern, int intFileImage)
         {

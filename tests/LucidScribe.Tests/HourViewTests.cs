@@ -17,7 +17,7 @@ namespace zenrelio.LucidScribe.Tests
 		private const string Dream = "<Comments><Comment Plugin=\"{0}\" Type=\"Dream\" Minute=\"05\" Second=\"30\">flying</Comment></Comments>";
 		private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 
-		// An hour file below R: the plugin's minutes 00..11, and the given Comments element.
+		// An hour file below the data folder: the plugin's minutes 00..11, and the given Comments element.
 		private static string WriteHour(string strPlugin, string strComments, params string[] arrPath)
 		{
 			string strFile = Path.Combine(Start.Root, Path.Combine(arrPath));

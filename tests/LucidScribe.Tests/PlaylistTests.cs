@@ -36,7 +36,7 @@ namespace zenrelio.LucidScribe.Tests
 		static string NewPlaylist(int intTracks = 2)
 		{
 			Directory.CreateDirectory(Playlists);
-			string strTitle = "P5 " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string strTitle = "Playlist " + Guid.NewGuid().ToString("N").Substring(0, 8);
 			var objXml = new XElement("LucidScribe", new XElement("Title", strTitle), new XElement("Description", "cues"));
 			for (int i = 0; i < intTracks; i++)
 			{
@@ -123,7 +123,7 @@ namespace zenrelio.LucidScribe.Tests
 			objNode.Tag = strFile;
 			objMainForm.trvProjects.SelectedNode = objNode;
 
-			string strTitle = "P5 renamed " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string strTitle = "Renamed playlist " + Guid.NewGuid().ToString("N").Substring(0, 8);
 			Assert.Empty(Run(() => objMainForm.objPlaylist.txtTitle.Text = strTitle));
 
 			string strNewFile = Path.Combine(Playlists, strTitle + ".ld3");

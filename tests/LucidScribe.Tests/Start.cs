@@ -19,7 +19,7 @@ namespace zenrelio.LucidScribe.Tests
 		internal static string Root => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "zenrelio", "Lucid Scribe");
 
 		/// <summary>
-		/// The start's own steps after the splash: its folders under R, then the main window.
+		/// The start's own steps after the splash: its folders under the data folder, then the main window.
 		/// </summary>
 		internal static MainForm MainForm()
 		{
