@@ -15,12 +15,10 @@ namespace zenrelio.LucidScribe
     [DesignerGenerated]
     public class SplashForm : Form
     {
-        // Methods
         [DllImport("kernel32", EntryPoint="FindFirstFileA", CharSet=CharSet.Ansi, ExactSpelling=true, SetLastError=true)]
         public static extern int FindFirstFile(string lpFileName, ref WIN32_FIND_DATA lpFindFileData);
         [DllImport("kernel32", EntryPoint="FindClose", CharSet=CharSet.Ansi, ExactSpelling=true, SetLastError=true)]
         public static extern int FindClose(int hFindFile);
-        // Fields
         private IContainer components;
         internal Timer tmrLoad;
         private string m_strPath = (Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\zenrelio\Lucid Scribe\");
@@ -485,7 +483,6 @@ namespace zenrelio.LucidScribe
             this.ResumeLayout(false);
         }
 
-        // Nested Types
         public struct FILETIME
         {
             public int dwLowDateTime;
